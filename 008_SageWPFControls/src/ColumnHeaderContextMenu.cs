@@ -1,0 +1,12 @@
+using System.Windows.Controls;
+
+namespace Sage.WPF.Controls
+{
+    public class ColumnHeaderContextMenu : ContextMenu
+    {
+        public ColumnHeaderContextMenu()
+        {
+            
+        }
+    }
+}

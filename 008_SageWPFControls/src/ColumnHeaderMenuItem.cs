@@ -1,0 +1,11 @@
+using System.Windows.Controls;
+
+namespace Sage.WPF.Controls
+{
+    public class ColumnHeaderMenuItem : MenuItem
+    {
+        public ColumnHeaderMenuItem()
+        {
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace Sage.WPF.Controls.Progress
+{
+    /// <summary>
+    /// Display state of a progress step.
+    /// </summary>
+    public enum VisitedState
+    {
+        NotVisited,
+        Active,
+        Visited
+    }
+}
