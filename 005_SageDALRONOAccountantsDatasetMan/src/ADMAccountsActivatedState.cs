@@ -10,5 +10,7 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Interfaces
         NotInstalled = 0,
         Installed = 1,
         InstalledClientManager = 2,
+        LicensedAccountant = 3,
+        Cloud = 4,
     }
 }

@@ -2,11 +2,12 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Interfaces
 {
     /// <summary>
     /// Each member's value equals its version number, so casting an int gives the enum directly.
-    /// For example, (SupportedAccountsVersionNumber)27 is AccountsV27. There is no member for 0, so
-    /// a default value is undefined.
+    /// For example, (SupportedAccountsVersionNumber)27 is AccountsV27.
     /// </summary>
     public enum SupportedAccountsVersionNumber
     {
+        Unknown = 0,
+        AccountsV14 = 14,
         AccountsV15 = 15,
         AccountsV16 = 16,
         AccountsV17 = 17,

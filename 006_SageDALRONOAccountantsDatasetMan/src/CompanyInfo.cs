@@ -178,8 +178,8 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model
             string errorMessage = string.Empty;
             // V28 has its own connector, while V29 and later go through the per-version factory.
             // The error message from either call is not used.
-            if (VersionNo == SupportedAccountsVersionNumber.V28) { DataServiceConnector28.Instance.IsCloudCompany(this.CompanyPath, out errorMessage, out cloudCompany); }
-            else if (VersionNo >= SupportedAccountsVersionNumber.V29) { VersionedDataServiceConnectorFactory.Instance.GetVersionedDataServiceConnector(this.VersionNo).IsCloudCompany(this.CompanyPath, out errorMessage, out cloudCompany); }
+            if (VersionNo == SupportedAccountsVersionNumber.AccountsV28) { DataServiceConnector28.Instance.IsCloudCompany(this.CompanyPath, out errorMessage, out cloudCompany); }
+            else if (VersionNo >= SupportedAccountsVersionNumber.AccountsV29) { VersionedDataServiceConnectorFactory.Instance.GetVersionedDataServiceConnector(this.VersionNo).IsCloudCompany(this.CompanyPath, out errorMessage, out cloudCompany); }
 
             IsDriveEnabled = cloudCompany;
         }
@@ -393,7 +393,7 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model
             {
                 // Only companies with no cloud features reach the queue check, which supplies the
                 // reason when exclusive access is refused.
-                canPerformRestore = QueueManager.CanPerformExclusiveAction(RequestType.Restore, out reason);
+                canPerformRestore = QueueManager.CanPerformExclusiveAction(RequestType.REQUEST_RESTORE, out reason);
             }
 
             return canPerformRestore;
@@ -415,7 +415,7 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model
             }
             else
             {
-                canPerformDelete = QueueManager.CanPerformExclusiveAction(RequestType.Delete, out reason);
+                canPerformDelete = QueueManager.CanPerformExclusiveAction(RequestType.REQUEST_DELETE, out reason);
             }
 
             return canPerformDelete;
@@ -443,7 +443,7 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model
         /// <param name="error">The error.</param>
         Sage.DALRONO.AccountantsDatasetManager.Interfaces.QueueResultCode ICompanyInfo.AddADMUserToQueueForRestore(out string error)
         {
-            return QueueManager.AddADMUser(Interfaces.RequestType.Restore, out error);
+            return QueueManager.AddADMUser(Interfaces.RequestType.REQUEST_RESTORE, out error);
         }
 
         /// <summary>
@@ -453,7 +453,7 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model
         {
             // The error text from removal is discarded; callers see only the result code.
             string error = string.Empty;
-            return QueueManager.RemoveUserForRequest(RequestType.Restore, out error);
+            return QueueManager.RemoveUserForRequest(RequestType.REQUEST_RESTORE, out error);
         }
 
         /// <summary>
@@ -462,7 +462,7 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model
         /// <param name="error">The error.</param>
         Sage.DALRONO.AccountantsDatasetManager.Interfaces.QueueResultCode ICompanyInfo.AddADMUserToQueueForDelete(out string error)
         {
-            return QueueManager.AddADMUser(RequestType.Delete, out error);
+            return QueueManager.AddADMUser(RequestType.REQUEST_DELETE, out error);
         }
 
         /// <summary>
@@ -471,7 +471,7 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model
         Sage.DALRONO.AccountantsDatasetManager.Interfaces.QueueResultCode ICompanyInfo.RemoveADMUserFromQueueForDelete()
         {
             string error = string.Empty;
-            return QueueManager.RemoveUserForRequest(RequestType.Delete, out error);
+            return QueueManager.RemoveUserForRequest(RequestType.REQUEST_DELETE, out error);
         }
 
         /// <summary>
@@ -480,7 +480,7 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model
         /// <param name="error">The error.</param>
         Sage.DALRONO.AccountantsDatasetManager.Interfaces.QueueResultCode ICompanyInfo.AddADMUserToQueueForAccLink(out string error)
         {
-            return QueueManager.AddADMUser(RequestType.AccLink, out error);
+            return QueueManager.AddADMUser(RequestType.REQUEST_ACCOUNTANTSLINK, out error);
         }
 
         /// <summary>
@@ -489,7 +489,7 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model
         Sage.DALRONO.AccountantsDatasetManager.Interfaces.QueueResultCode ICompanyInfo.RemoveADMUserFromQueueForAccLink()
         {
             string error = string.Empty;
-            return QueueManager.RemoveUserForRequest(RequestType.AccLink, out error);
+            return QueueManager.RemoveUserForRequest(RequestType.REQUEST_ACCOUNTANTSLINK, out error);
         }
 
         /// <summary>
@@ -539,8 +539,8 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model
 
             // The data service is told to delete the company even when the folder deletion failed,
             // and its error message is ignored.
-            if (VersionNo == SupportedAccountsVersionNumber.V28) { DataServiceConnector28.Instance.DeleteCompany(CompanyPath, out errorMessage); }
-            else if (VersionNo >= SupportedAccountsVersionNumber.V29) { VersionedDataServiceConnectorFactory.Instance.GetVersionedDataServiceConnector(this.VersionNo).DeleteCompany(CompanyPath, out errorMessage); }
+            if (VersionNo == SupportedAccountsVersionNumber.AccountsV28) { DataServiceConnector28.Instance.DeleteCompany(CompanyPath, out errorMessage); }
+            else if (VersionNo >= SupportedAccountsVersionNumber.AccountsV29) { VersionedDataServiceConnectorFactory.Instance.GetVersionedDataServiceConnector(this.VersionNo).DeleteCompany(CompanyPath, out errorMessage); }
             // Returns false only when a folder delete threw; error then holds that exception's
             // message.
             return hasSuccess;

@@ -1,6 +1,5 @@
 using Sage.DALRONO.AccountantsDatasetManager.Interfaces;
 using System;
-using Sage.UK.SSDP.SLS.Core;
 
 namespace Sage.DALRONO.AccountantsDatasetManager.Model
 {

@@ -181,7 +181,7 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model.Helpers
             var queueResult = context.CompanyInfo.AddADMUserToQueueForAccLink(out pid);
 
             // indicates we can proceed with restore
-            if (queueResult == QueueResultCode.OK)
+            if (queueResult == QueueResultCode.SuccessfullyAddedUser)
             {
                 var companyPath = AccountsAppHelper.AppendACCDATA(context.CompanyInfo.CompanyPath);
 
@@ -288,7 +288,7 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model.Helpers
 
             switch (sVersion)
             {
-                case SupportedAccountsVersionNumber.Version28:
+                case SupportedAccountsVersionNumber.AccountsV28:
                 default:
                 {
                     offset = Marshal.OffsetOf (typeof (V28_SETUPMAP), "iAccLinkMode").ToInt32 ();

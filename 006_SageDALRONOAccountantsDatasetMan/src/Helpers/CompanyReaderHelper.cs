@@ -139,7 +139,7 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model.Helpers
                             {
                                 installed = false;
                                 error = string.Format("Sage 50 Accounts version {0} is not supported by this version of ADM. ADM only supports Sage 50 Accounts versions between {1} and {2}.",
-                                    (int)version, AccountsVersionHelper.FormatSupportedVersionToIncludeV(AccountsVersionHelper.GetMinimumSupportedVersion()), AccountsVersionHelper.FormatSupportedVersionToIncludeV(SupportedAccountsVersionNumber.V33));
+                                    (int)version, AccountsVersionHelper.FormatSupportedVersionToIncludeV(AccountsVersionHelper.GetMinimumSupportedVersion()), AccountsVersionHelper.FormatSupportedVersionToIncludeV(SupportedAccountsVersionNumber.AccountsV33));
                             }
                             else
                             {
@@ -165,14 +165,14 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model.Helpers
                                     switch (_activationStates[version].State)
                                     {
                                         case ADMAccountsActivatedState.LicensedAccountant:
-                                        case ADMAccountsActivatedState.ClientManager:
+                                        case ADMAccountsActivatedState.InstalledClientManager:
                                         case ADMAccountsActivatedState.Cloud:
                                             installed = true;
                                             break;
                                         // installed stays true here, so the company is still
                                         // listed; the error only warns that this version needs
                                         // upgrading before use.
-                                        case ADMAccountsActivatedState.Small:
+                                        case ADMAccountsActivatedState.Installed:
                                             installed = true;
                                             error = string.Format("Accounts {0} is not activated as Client Manager. Please upgrade this version to Client Manager before attempting to use this company.", AccountsVersionHelper.FormatSupportedVersionToIncludeV(version));
                                             break;
@@ -195,7 +195,7 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model.Helpers
                                 // compile.
                                 switch (version)
                                 {
-                                    case SupportedAccountsVersionNumber.V28:
+                                    case SupportedAccountsVersionNumber.AccountsV28:
                                         // ASCIIZ fields are fixed-size, null-terminated byte
                                         // buffers; ConvertASCIIZToString turns each one into a
                                         // .NET string.
@@ -211,7 +211,7 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model.Helpers
                                             CStringHelper.ConvertASCIIZToString(v28setup.Value.szUniqueRegID, true),
                                             string.Format("{0}.{1}.{2}.{3}", v28setup.Value.ProgramVersion.iVersionMajor, v28setup.Value.ProgramVersion.iVersionMinor, v28setup.Value.ProgramVersion.iVersionBuild, v28setup.Value.ProgramVersion.iVersionBugfix),
                                             datasetPath,
-                                            IsAccLinkModeRecording(v28setup.Value.iAccLinkMode),
+                                            IsAccLinkModeRecording((AccLinkState)v28setup.Value.iAccLinkMode),
                                             CStringHelper.ConvertASCIIZToString(v28setup.Value.szTelephone, true),
                                             CStringHelper.ConvertASCIIZToString(v28setup.Value.szFax, true),
                                             CStringHelper.ConvertASCIIZToString(v28setup.Value.szWWW, true),
@@ -223,7 +223,7 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model.Helpers
                                             AutoEntry = v28setup.Value.autoEntryEnabled == 1
                                         };
                                         break;
-                                    case SupportedAccountsVersionNumber.V29:
+                                    case SupportedAccountsVersionNumber.AccountsV29:
                                         V29_SETUPMAP? v29setup = StructureMarshaller.RawDeserialize(byteCompanyInfo, 0, typeof(V29_SETUPMAP)) as V29_SETUPMAP?;
                                         cInfo = new CompanyInfo(version, CStringHelper.ConvertASCIIZToString(v29setup.Value.company.szName, true),
                                             CStringHelper.ConvertASCIIZToString(v29setup.Value.company.szAddress1, true),
@@ -251,7 +251,7 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model.Helpers
                                             AutoEntry = v29setup.Value.autoEntryEnabled == 1
                                         };
                                         break;
-                                    case SupportedAccountsVersionNumber.V30:
+                                    case SupportedAccountsVersionNumber.AccountsV30:
                                         V30_SETUPMAP? v30setup = StructureMarshaller.RawDeserialize(byteCompanyInfo, 0, typeof(V30_SETUPMAP)) as V30_SETUPMAP?;
                                         cInfo = new CompanyInfo(version, CStringHelper.ConvertASCIIZToString(v30setup.Value.company.szName, true),
                                             CStringHelper.ConvertASCIIZToString(v30setup.Value.company.szAddress1, true),
@@ -279,7 +279,7 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model.Helpers
                                             AutoEntry = v30setup.Value.autoEntryEnabled == 1
                                         };
                                         break;
-                                    case SupportedAccountsVersionNumber.V31:
+                                    case SupportedAccountsVersionNumber.AccountsV31:
                                         V31_SETUPMAP? v31setup = StructureMarshaller.RawDeserialize(byteCompanyInfo, 0, typeof(V31_SETUPMAP)) as V31_SETUPMAP?;
                                         cInfo = new CompanyInfo(version, CStringHelper.ConvertASCIIZToString(v31setup.Value.company.szName, true),
                                             CStringHelper.ConvertASCIIZToString(v31setup.Value.company.szAddress1, true),
@@ -307,7 +307,7 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model.Helpers
                                             AutoEntry = v31setup.Value.autoEntryEnabled == 1
                                         };
                                         break;
-                                    case SupportedAccountsVersionNumber.V32:
+                                    case SupportedAccountsVersionNumber.AccountsV32:
                                         V32_SETUPMAP? v32setup = StructureMarshaller.RawDeserialize(byteCompanyInfo, 0, typeof(V32_SETUPMAP)) as V32_SETUPMAP?;
                                         cInfo = new CompanyInfo(version, CStringHelper.ConvertASCIIZToString(v32setup.Value.company.szName, true),
                                             CStringHelper.ConvertASCIIZToString(v32setup.Value.company.szAddress1, true),
@@ -335,7 +335,7 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model.Helpers
                                             AutoEntry = v32setup.Value.autoEntryEnabled == 1
                                         };
                                         break;
-                                    case SupportedAccountsVersionNumber.V33:
+                                    case SupportedAccountsVersionNumber.AccountsV33:
                                         V33_SETUPMAP? v33setup = StructureMarshaller.RawDeserialize(byteCompanyInfo, 0, typeof(V33_SETUPMAP)) as V33_SETUPMAP?;
                                         cInfo = new CompanyInfo(version, CStringHelper.ConvertASCIIZToString(v33setup.Value.company.szName, true),
                                             CStringHelper.ConvertASCIIZToString(v33setup.Value.company.szAddress1, true),
@@ -468,27 +468,27 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model.Helpers
 
                 switch (versionNo)
                 {
-                    case SupportedAccountsVersionNumber.V33:
+                    case SupportedAccountsVersionNumber.AccountsV33:
                         V33_tagDeliveryAddressMap? tagDeliveryAddressMapV33 = StructureMarshaller.RawDeserialize(byteCompanyInfo, 0, typeof(V33_tagDeliveryAddressMap)) as V33_tagDeliveryAddressMap?;
                         objInfo = CStringHelper.ConvertASCIIZToString(tagDeliveryAddressMapV33.Value.szContact, true);
                         break;
 
-                    case SupportedAccountsVersionNumber.V32:
+                    case SupportedAccountsVersionNumber.AccountsV32:
                         V32_tagDeliveryAddressMap? tagDeliveryAddressMapV32 = StructureMarshaller.RawDeserialize(byteCompanyInfo, 0, typeof(V32_tagDeliveryAddressMap)) as V32_tagDeliveryAddressMap?;
                         objInfo = CStringHelper.ConvertASCIIZToString(tagDeliveryAddressMapV32.Value.szContact, true);
                         break;
 
-                    case SupportedAccountsVersionNumber.V31:
+                    case SupportedAccountsVersionNumber.AccountsV31:
                         V31_tagDeliveryAddressMap? tagDeliveryAddressMapV31 = StructureMarshaller.RawDeserialize(byteCompanyInfo, 0, typeof(V31_tagDeliveryAddressMap)) as V31_tagDeliveryAddressMap?;
                         objInfo = CStringHelper.ConvertASCIIZToString(tagDeliveryAddressMapV31.Value.szContact, true);
                         break;
 
-                    case SupportedAccountsVersionNumber.V30:
+                    case SupportedAccountsVersionNumber.AccountsV30:
                         V30_tagDeliveryAddressMap? tagDeliveryAddressMapV30 = StructureMarshaller.RawDeserialize(byteCompanyInfo, 0, typeof(V30_tagDeliveryAddressMap)) as V30_tagDeliveryAddressMap?;
                         objInfo = CStringHelper.ConvertASCIIZToString(tagDeliveryAddressMapV30.Value.szContact, true);
                         break;
 
-                    case SupportedAccountsVersionNumber.V29:
+                    case SupportedAccountsVersionNumber.AccountsV29:
                         V29_tagDeliveryAddressMap? tagDeliveryAddressMapV29 = StructureMarshaller.RawDeserialize(byteCompanyInfo, 0, typeof(V29_tagDeliveryAddressMap)) as V29_tagDeliveryAddressMap?;
                         objInfo = CStringHelper.ConvertASCIIZToString(tagDeliveryAddressMapV29.Value.szContact, true);
                         break;

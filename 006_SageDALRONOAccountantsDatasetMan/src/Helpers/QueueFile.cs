@@ -29,7 +29,7 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model.Helpers
         /// <summary>
         /// Layout choice rests only on the configured version, not on the file contents.
         /// </summary>
-        private bool IsAccountsV30onwards => _versionNo >= SupportedAccountsVersionNumber.V30;
+        private bool IsAccountsV30onwards => _versionNo >= SupportedAccountsVersionNumber.AccountsV30;
 
         private int RecordSize
         {
@@ -50,7 +50,7 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model.Helpers
 
         public QueueResultCode AddEntry(RequestType requestType, string logonName, out string error)
         {
-            QueueResultCode returnValue = QueueResultCode.QUEUE_MAP_ENTRY_ADD_FAILED;
+            QueueResultCode returnValue = QueueResultCode.FailedToAddUser;
             error = string.Empty;
             FileStream stream = null;
             try
@@ -67,11 +67,11 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model.Helpers
                 queueEntry.Action = (short)requestType;
                 if (WriteVersionedQueueRecord(stream, queueEntry, out error))
                 {
-                    returnValue = QueueResultCode.QUEUE_MAP_ENTRY_ADDED;
+                    returnValue = QueueResultCode.SuccessfullyAddedUser;
                 }
                 else
                 {
-                    returnValue = QueueResultCode.QUEUE_MAP_ENTRY_ADD_FAILED;
+                    returnValue = QueueResultCode.FailedToAddUser;
                 }
             }
             catch (Exception ex)
@@ -89,9 +89,9 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model.Helpers
         }
         public QueueResultCode RemoveEntry(RequestType requestType, string logonName, out string error)
         {
-            // Stays Unknown when the file is missing or no matching entry exists and the file
+            // Stays UserNotPresent when the file is missing or no matching entry exists and the file
             // length is a whole number of records.
-            QueueResultCode returnValue = QueueResultCode.Unknown;
+            QueueResultCode returnValue = QueueResultCode.UserNotPresent;
             error = string.Empty;
             if (Exists)
             {
@@ -109,23 +109,23 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model.Helpers
                         // Reuses the matched record number so only that slot is overwritten.
                         if (WriteVersionedQueueRecord(stream, entry, queueEntry.RecordNumber, out error))
                         {
-                            returnValue = QueueResultCode.QUEUE_MAP_ENTRY_REMOVED;
+                            returnValue = QueueResultCode.SuccessfullyRemovedUser;
                         }
                         else
                         {
-                            returnValue = QueueResultCode.QUEUE_MAP_ENTRY_REMOVE_FAILED;
+                            returnValue = QueueResultCode.FailedToRemoveUser;
                         }
                     }
                     else if (FileHasMismatchOfRecordLength(stream))
                     {
                         error = GetUnexpectedLengthToWriteErrorString();
-                        returnValue = QueueResultCode.QUEUE_MAP_ENTRY_REMOVE_FAILED;
+                        returnValue = QueueResultCode.FailedToRemoveUser;
                     }
                 }
                 catch (Exception ex)
                 {
                     error = ex.Message;
-                    returnValue = QueueResultCode.QUEUE_MAP_ENTRY_REMOVE_FAILED;
+                    returnValue = QueueResultCode.FailedToRemoveUser;
                 }
                 finally
                 {

@@ -26,7 +26,7 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model.Helpers
             string setupDtaPath = Path.Combine(this._companyInfoToRestore.ACCDATAPath, "Setup.dta");
             // Checked once here. A Setup.dta created or removed after construction does not change
             // the mode.
-            this._restoreMode = File.Exists(setupDtaPath) ? RestoreMode.Overwrite : RestoreMode.Standard;
+            this._restoreMode = File.Exists(setupDtaPath) ? RestoreMode.Overwrite : RestoreMode.New;
 
         }
 
