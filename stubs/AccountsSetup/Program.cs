@@ -1,5 +1,5 @@
 // Stand-in for the accounting application's installation program. For each version it is given it
-// copies the stand-in application (AccountsApp.exe) into <install folder>/<version>, writes the
+// copies the stand-in application (AccountsApp) into <install folder>/<version>, writes the
 // version's registry entry (HKLM\Software\Sage\Line 50\<version>: InstallDir, Program, Is64Bit),
 // and lays out the version's program-data folder with an empty company list file (COMPANY).
 //   AccountsSetup.exe <install folder> <version> [<version> ...]
@@ -20,7 +20,7 @@ namespace AccountsSetup
                 Console.Error.WriteLine("usage: AccountsSetup.exe <install folder> <version> [<version> ...]");
                 return 1;
             }
-            string application = Path.Combine(Path.GetDirectoryName(typeof(Program).Assembly.Location), "AccountsApp.exe");
+            string application = Path.Combine(Path.GetDirectoryName(typeof(Program).Assembly.Location), "AccountsApp");
             using (RegistryKey accounts = Registry.LocalMachine.CreateSubKey(AccountsAppHelper.AccountsRegistryKey))
             {
                 // The data service is left enabled.
@@ -32,7 +32,7 @@ namespace AccountsSetup
                 {
                     var version = (SupportedAccountsVersionNumber)int.Parse(args[i]);
                     string installFolder = Path.Combine(Path.GetFullPath(args[0]), ((int)version).ToString());
-                    string program = Path.Combine(installFolder, "AccountsApp.exe");
+                    string program = Path.Combine(installFolder, "AccountsApp");
                     Directory.CreateDirectory(installFolder);
                     File.Copy(application, program, true);
                     using (RegistryKey key = accounts.CreateSubKey(((int)version).ToString()))
