@@ -227,9 +227,9 @@ namespace Sage.WPF.Controls
         {
             foreach (var tuple in Buttons)
             {
-                // Normal buttons keep their XAML template. Any style type other than Action or
+                // Standard buttons keep their XAML template. Any style type other than Action or
                 // Error is also left unchanged.
-                if (tuple.Item1.ButtonStyleType != ButtonStyleType.Normal)
+                if (tuple.Item1.ButtonStyleType != ButtonStyleType.Standard)
                 {
                     if (tuple.Item1.ButtonStyleType == ButtonStyleType.Action)
                     {

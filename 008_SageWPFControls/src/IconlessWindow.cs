@@ -73,6 +73,7 @@ namespace Sage.WPF.Controls
         public IconlessWindow(bool shouldHideResizeButtons)
         {
             _shouldHideResizeButtons = shouldHideResizeButtons;
+            Loaded += IconlessWindow_Loaded;
         }
 
         /// <summary>

@@ -84,7 +84,7 @@ namespace Sage.WPF.Controls
         }
 
         /// <summary>
-        /// Default-type styles keep the XAML template; a missing template resource leaves the
+        /// Standard-type styles keep the XAML template; a missing template resource leaves the
         /// button as it is rather than clearing its template.
         /// </summary>
         private void UpdateButtonStyles()
@@ -93,7 +93,7 @@ namespace Sage.WPF.Controls
             {
                 // FindResource throws when the key is not found at all; the null check only covers
                 // a resource that is not a ControlTemplate.
-                if (button.Item1.ButtonStyleType != ButtonStyleType.Default)
+                if (button.Item1.ButtonStyleType != ButtonStyleType.Standard)
                 {
                     if(button.Item1.ButtonStyleType == ButtonStyleType.Action)
                     {

@@ -46,3 +46,76 @@ namespace Sage.WPF.Controls.Controls
         }
     }
 }
+
+namespace Sage.WPF.Controls.Controls
+{
+    /// <summary>
+    /// Interaction logic for HamburgerListButton.xaml: an ellipsis button that opens its context
+    /// menu (the list) below itself, its icon showing whether it is focused or its list open.
+    /// </summary>
+    public partial class HamburgerListButton : Button
+    {
+        private HamburgerListButtonViewModel _viewModel;
+
+        public HamburgerListButton()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// The icons depend on the DPI, known once the button is in a window.
+        /// </summary>
+        private void HamburgerListButton_Loaded(object sender, RoutedEventArgs e)
+        {
+            if (_viewModel == null)
+            {
+                _viewModel = new HamburgerListButtonViewModel(this);
+                HamburgerImage.DataContext = _viewModel;
+            }
+        }
+
+        private void HamburgerListButton_Click(object sender, RoutedEventArgs e)
+        {
+            if (ContextMenu == null)
+            {
+                return;
+            }
+
+            ContextMenu.PlacementTarget = this;
+            ContextMenu.Placement = System.Windows.Controls.Primitives.PlacementMode.Bottom;
+            ContextMenu.Closed -= ContextMenu_Closed;
+            ContextMenu.Closed += ContextMenu_Closed;
+            ContextMenu.IsOpen = true;
+            SetIcon(_viewModel?.SelectedIcon);
+        }
+
+        private void ContextMenu_Closed(object sender, RoutedEventArgs e)
+        {
+            SetIcon(IsKeyboardFocused ? _viewModel?.FocusedIcon : _viewModel?.DefaultIcon);
+        }
+
+        private void HamburgerListButton_GotKeyboardFocus(object sender, System.Windows.Input.KeyboardFocusChangedEventArgs e)
+        {
+            if (ContextMenu?.IsOpen != true)
+            {
+                SetIcon(_viewModel?.FocusedIcon);
+            }
+        }
+
+        private void HamburgerListButton_LostKeyboardFocus(object sender, System.Windows.Input.KeyboardFocusChangedEventArgs e)
+        {
+            if (ContextMenu?.IsOpen != true)
+            {
+                SetIcon(_viewModel?.DefaultIcon);
+            }
+        }
+
+        private void SetIcon(ImageSource icon)
+        {
+            if (_viewModel != null)
+            {
+                _viewModel.HamburgerIcon = icon;
+            }
+        }
+    }
+}
