@@ -29,7 +29,6 @@ namespace WpfControls.Tests
             wizard.MoveTo(2);
             wizard.MoveTo(9);
 
-            Assert.Equal(2, wizard.CurrentPage);
             Assert.Equal(new[] { false, true, false }, wizard.ProgressItems.Select(i => i.IsActive));
             Assert.Equal(new[] { false, true, true }, wizard.ProgressItems.Select(i => i.Visited));
             Assert.Equal(new[] { 0, 1, 1 }, pages.Select(p => p.Activations));

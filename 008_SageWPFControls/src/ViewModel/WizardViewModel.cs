@@ -10,19 +10,7 @@ namespace Sage.WPF.Controls.ViewModel
     /// </summary>
     public class WizardViewModel : ObservableObject
     {
-        private int _currentPage;
-
         public ObservableCollection<IProgressViewModel> ProgressItems { get; set; } = new ObservableCollection<IProgressViewModel>();
-
-        public int CurrentPage
-        {
-            get => _currentPage;
-            private set
-            {
-                _currentPage = value;
-                RaisePropertyChangedEvent(nameof(CurrentPage));
-            }
-        }
 
         /// <summary>
         /// Makes the step whose page has the given number the active one and tells that page; a
@@ -41,7 +29,6 @@ namespace Sage.WPF.Controls.ViewModel
                 item.IsActive = item == target;
             }
 
-            CurrentPage = page;
             target.Page.Active();
         }
     }
