@@ -411,7 +411,7 @@ namespace Sage.WPF.Controls
             {
                 DefaultMessageWindowButton = defaultButton
             };
-            // Uses a ShowDialog overload that takes an element, presumably provided by BaseWindow.
+            // Uses the ShowDialog overload of BaseWindow that takes an element.
             messageWindow.ShowDialog(parent);
             return messageWindow.MessageResult;
         }
