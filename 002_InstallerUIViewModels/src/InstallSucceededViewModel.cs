@@ -99,6 +99,7 @@ namespace InstallerUI.ViewModels
         public InstallSucceededViewModel() : base()
         {
             SetControlStates();
+            errorHyperlink = Resources.Resource1.default_failed_link;
         }
 
         private void SetControlStates()
@@ -140,7 +141,7 @@ namespace InstallerUI.ViewModels
 
             _clickHereCommand = new DelegateCommand(() =>
             {
-                Process.Start(Resource1.default_failed_link);
+                Process.Start(errorHyperlink);
             });
         }
 

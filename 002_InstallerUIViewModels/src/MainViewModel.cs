@@ -258,6 +258,8 @@ namespace InstallerUI.ViewModels
                 FilesInUseVisible = false;
             });
 
+            SetupEventHandlersForLogging();
+
             bootstrapper.DetectRelatedBundle +=
                 (object _, DetectRelatedBundleEventArgs ea) => { LogEvent("DetectRelatedBundle", ea); };
 
