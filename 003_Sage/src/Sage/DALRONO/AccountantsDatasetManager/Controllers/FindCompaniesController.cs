@@ -67,7 +67,7 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Controllers
         {
             // Prefers the v33 accounts data path and falls back to the application data folder
             // when none is found.
-            string path = NewCompanyHelper.GetLatestAccountsDataPath(SupportedAccountsVersionNumber.v33);
+            string path = NewCompanyHelper.GetLatestAccountsDataPath(SupportedAccountsVersionNumber.AccountsV33);
             if (string.IsNullOrEmpty(path))
             {
                 path = FileIOHelper.GetFolderPathToApplicationDataSageAccounts();

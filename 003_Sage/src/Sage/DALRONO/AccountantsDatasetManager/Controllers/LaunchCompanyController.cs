@@ -44,7 +44,7 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Controllers
             // The indexer throws if the status has no entry for this version.
             var act = status[GetVersion()];
             // Both activated and installed states count as usable for launching.
-            if (act.State == ADMAccountsActivatedState.ADMActivated || act.State == ADMAccountsActivatedState.ADMInstalled)
+            if (act.State == ADMAccountsActivatedState.InstalledClientManager || act.State == ADMAccountsActivatedState.Installed)
             {
                 return true;
             }

@@ -103,18 +103,18 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Controllers
         }
 
         /// <summary>
-        /// Uses the Sage50_29 activation record as the source and derives keys for the other
+        /// Uses the AccountsV29 activation record as the source and derives keys for the other
         /// activated versions from it.
         /// </summary>
         void IListCompaniesController.EnsureAllVersionsAreActivated()
         {
-            var adminVersion = SupportedAccountsVersionNumber.Sage50_29;
+            var adminVersion = SupportedAccountsVersionNumber.AccountsV29;
 
             string usrFilePath = Path.Combine(FileIOHelper.GetFolderPathToVersionedApplicationDataSageAccounts(adminVersion), "sage.usr");
             
             var activationRecord = new USRFile( adminVersion, usrFilePath );
             
-            ISNAK adminSnake = new SNAK( SupportedAccountsVersionNumber.Sage50_29, activationRecord.SerialNumber, activationRecord.ActivationKey );
+            ISNAK adminSnake = new SNAK( SupportedAccountsVersionNumber.AccountsV29, activationRecord.SerialNumber, activationRecord.ActivationKey );
             bool valid = true;
             // Type 3 marks a subscription record. For other types the subscription counts on
             // adminSnake are left as the SNAK constructor set them, and valid stays true.
@@ -152,7 +152,7 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Controllers
                 // enumerated.
                 foreach (var version in GetAccountsActivationStatus())
                 {
-                    if(GetAccountsActivationStatus()[version.Key].State == ADMAccountsActivatedState.Activated)
+                    if(GetAccountsActivationStatus()[version.Key].State == ADMAccountsActivatedState.Installed)
                     {
                         var snak = manager.GenerateSNAKForVersion( version.Key, adminSnake);
                         string folderPathOfVersion = FileIOHelper.GetFolderPathToVersionedApplicationDataSageAccounts(version.Key);
@@ -504,7 +504,7 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Controllers
 
         public string GetContentsFromBackup(string fileName, ImportMode importMode)
         {
-            if (importMode == ImportMode.Sage50)
+            if (importMode == ImportMode.Import001)
             {
                 BACKUPHEADER? header = null;
                 BackupHeaderHelper.IsValidBackupFile(fileName, out header);
@@ -512,7 +512,7 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Controllers
                 // checked here.
                 return BackupHeaderHelper.ExtractContentsFromBackupHeader(header);
             }
-            if (importMode == ImportMode.AccountantLink)
+            if (importMode == ImportMode.ImportSae)
             {
                 var helper = new AccountantLinkExportFileHelper(fileName) as IAccountantLinkExportFileHelper;
                 return helper.Comment;
@@ -576,16 +576,16 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Controllers
 
         public bool IsLatestVersionInstalled()
         {
-            var status = GetAccountsVersionActivationStatus(SupportedAccountsVersionNumber.Sage50_29);
+            var status = GetAccountsVersionActivationStatus(SupportedAccountsVersionNumber.AccountsV29);
             // Both ordinary activation and Client Manager activation count as installed.
-            return status.Equals(ADMAccountsActivatedState.Activated) || status.Equals(ADMAccountsActivatedState.ActivatedClientManager);
+            return status.Equals(ADMAccountsActivatedState.Installed) || status.Equals(ADMAccountsActivatedState.InstalledClientManager);
         }
 
         public bool IsLatestVersionCM()
         {
             // Forces a fresh read so the Client Manager state reflects the current installation.
-            var status = GetAccountsVersionActivationStatus(SupportedAccountsVersionNumber.Sage50_29, true);
-            return status.Equals(ADMAccountsActivatedState.ActivatedClientManager);
+            var status = GetAccountsVersionActivationStatus(SupportedAccountsVersionNumber.AccountsV29, true);
+            return status.Equals(ADMAccountsActivatedState.InstalledClientManager);
         }
 
         public string GetVersionedProductName(SupportedAccountsVersionNumber versionNo, bool forceCM)
@@ -992,7 +992,7 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Controllers
 
             // Files and then the XML records are removed only if the ADM user got into the delete
             // queue. The XML records are removed only after the files are gone.
-            if (queueResult == QueueResultCode.Success)
+            if (queueResult == QueueResultCode.SuccessfullyAddedUser)
             {
                 if (DeleteCompanyFiles(companyToDelete))
                 {
