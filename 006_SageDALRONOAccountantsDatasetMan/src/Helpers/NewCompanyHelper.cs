@@ -103,16 +103,18 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model.Helpers
         }
 
         /// <summary>
-        /// Writes a blank SETUP.DTA in the version's layout (its first byte the version) and lists
-        /// the company in the version's company file.
+        /// Writes a blank SETUP.DTA in the version's layout (its first byte and its program's major
+        /// version the version) and lists the company in the version's company file.
         /// </summary>
         public static void CreateCompany(string datasetPath, SupportedAccountsVersionNumber versionNo)
         {
             string accData = AccountsAppHelper.AppendACCDATA(datasetPath);
             Directory.CreateDirectory(accData);
 
-            var setup = new byte[Marshal.SizeOf(GetSetupMapType(versionNo))];
+            Type setupMap = GetSetupMapType(versionNo);
+            var setup = new byte[Marshal.SizeOf(setupMap)];
             setup[0] = (byte)versionNo;
+            BitConverter.GetBytes((short)versionNo).CopyTo(setup, Marshal.OffsetOf(setupMap, "ProgramVersion").ToInt32());
             File.WriteAllBytes(Path.Combine(accData, "SETUP.DTA"), setup);
 
             AddCompanyFileEntry(GetCompanyFilePath(versionNo), datasetPath);

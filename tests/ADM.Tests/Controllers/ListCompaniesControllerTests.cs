@@ -104,7 +104,8 @@ namespace ADM.Tests.Controllers
             _controller.CreateCompanyThreadCreate(path, V31);
 
             Assert.True(complete.Wait(TimeSpan.FromSeconds(10)));
-            Assert.Equal(V31, _controller.GetSingleCompanyInfo(path).VersionNo);
+            ICompanyInfo company = _controller.GetSingleCompanyInfo(path);
+            Assert.Equal(new object[] { V31, "31.0.0.0" }, new object[] { company.VersionNo, company.Watermark });
             Assert.Equal(new[] { path }, File.ReadAllLines(NewCompanyHelper.GetCompanyFilePath(V31)));
         }
 
