@@ -52,8 +52,8 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model.Helpers
         }
 
         /// <summary>
-        /// Runs as a thread's start. The ADM user holds the company's queue for the restore, as the
-        /// accounts program expects; nothing is restored while another user is in.
+        /// Runs as a thread's start. The ADM user holds the company's queue while the files are
+        /// restored; nothing is restored when it cannot join the queue.
         /// </summary>
         public void Restore()
         {
