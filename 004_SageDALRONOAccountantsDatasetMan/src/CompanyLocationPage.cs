@@ -6,6 +6,7 @@ namespace Sage.DALRONO.AccountantsDatasetManager.ImportWiz
   using System.Windows.Forms;
   using Sage.DALRONO.AccountantsDatasetManager.Interfaces;
   using Sage.DALRONO.AccountantsDatasetManager.Model.Helpers;
+  using Sage.DALRONO.AccountantsDatasetManager.UI;
   using Wizard.UI;
 
   /// <summary>  
@@ -71,12 +72,12 @@ namespace Sage.DALRONO.AccountantsDatasetManager.ImportWiz
       locationTextBox.Text = _context.DestinationPath;
 
       // Other import modes skip the duplicate check and leave the radio layout untouched.
-      if (_context.CurrentImportMode == ImportMode.Normal
-        || _context.CurrentImportMode == ImportMode.SourceRestore)
+      if (_context.CurrentImportMode == ImportMode.Import001
+        || _context.CurrentImportMode == ImportMode.ImportSae)
       {
         // Only Normal mode restores straight from this page. SourceRestore goes on to
         // PasswordPage, so its Next label stays.
-        if (_context.CurrentImportMode == ImportMode.Normal)
+        if (_context.CurrentImportMode == ImportMode.Import001)
           _iw.ChangeNextToImport();
 
         _context.SetDuplicatesList();
@@ -177,7 +178,7 @@ namespace Sage.DALRONO.AccountantsDatasetManager.ImportWiz
           {
             _context.DestinationPath = companyInfo.CompanyPath;
 
-            if (_context.CurrentImportMode == ImportMode.SourceRestore)
+            if (_context.CurrentImportMode == ImportMode.ImportSae)
             {
               // In SourceRestore mode the restore waits until the password is entered.
               e.NewPage = "PasswordPage";
@@ -226,7 +227,7 @@ namespace Sage.DALRONO.AccountantsDatasetManager.ImportWiz
                 // DestinationPath is only replaced once every check has passed.
                 _context.DestinationPath = locationTextBox.Text;
 
-                if (_context.CurrentImportMode == ImportMode.SourceRestore)
+                if (_context.CurrentImportMode == ImportMode.ImportSae)
                 {
                   string dupMessage = string.Empty;
                   // true means a company already exists at the location.
@@ -240,7 +241,7 @@ namespace Sage.DALRONO.AccountantsDatasetManager.ImportWiz
                     MessageBox.Show(companyAlreadyExistsMessage, Application.ProductName, MessageBoxButtons.OK);
                   }
                 }
-                else if (_context.CurrentImportMode == ImportMode.Normal)
+                else if (_context.CurrentImportMode == ImportMode.Import001)
                 {
                   string dupMessage = string.Empty;
                   if (!_context.CheckForExistingCompany(false, out dupMessage))

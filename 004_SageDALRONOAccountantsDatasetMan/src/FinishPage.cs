@@ -27,8 +27,8 @@ namespace Sage.DALRONO.AccountantsDatasetManager.ImportWiz
             // Backup and Upload share a summary that also lists the backup file and prefixes a
             // literal "v" to CompanyBuildVersion. ImportExisting formats CompanyVersion through
             // the helper instead. Any other mode leaves the box as it was.
-            if (_context.CurrentImportMode == ImportMode.ImportBackup ||
-                _context.CurrentImportMode == ImportMode.Upload)
+            if (_context.CurrentImportMode == ImportMode.Import001 ||
+                _context.CurrentImportMode == ImportMode.ImportSae)
             {
                 // Text is assigned first so a summary from an earlier visit is replaced, not
                 // appended to.
@@ -37,7 +37,7 @@ namespace Sage.DALRONO.AccountantsDatasetManager.ImportWiz
                 summaryTextBox.AppendText(string.Format("Version: v{0}\r\n\r\n", _context.CompanyBuildVersion));
                 summaryTextBox.AppendText(string.Format("Backup File: {0}\r\n", _context.BackupPath));
             }
-            else if (_context.CurrentImportMode == ImportMode.ImportExisting)
+            else if (_context.CurrentImportMode == ImportMode.AddExisting)
             {
                 summaryTextBox.Text = string.Format("Destination Path: {0}\r\n\r\n", _context.DestinationPath);
                 summaryTextBox.AppendText(string.Format("Company Name: {0}\r\n\r\n", _context.CompanyName));

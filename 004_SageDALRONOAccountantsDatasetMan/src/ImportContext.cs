@@ -51,16 +51,16 @@ namespace Sage.DALRONO.AccountantsDatasetManager.ImportWiz
         public bool RestoreData()
         {
             //if it hasn't already run...
-            if (restoreMode != RestoreMode.FileImportRestoreSucceeded)
+            if (restoreMode != RestoreMode.None)
             {
                 //detect restore mode
                 if (File.Exists(Path.Combine(AccountsAppHelper.AppendACCDATA(destinationPath), "Setup.dta")))
                 {
-                    restoreMode = RestoreMode.FileImportExistingCompany;
+                    restoreMode = RestoreMode.Overwrite;
                 }
                 else
                 {
-                    restoreMode = RestoreMode.FileImportNewCompany;
+                    restoreMode = RestoreMode.New;
                 }
                 
                 // Set before the controller call and cleared only by FinishedRestoring, so it
@@ -84,14 +84,14 @@ namespace Sage.DALRONO.AccountantsDatasetManager.ImportWiz
             // Only restores over an existing company notify the data service; version 28 has its
             // own connector, 29 and above use the versioned factory, and other versions are not
             // notified.
-            if (CurrentRestoreMode == RestoreMode.FileImportExistingCompany)
+            if (CurrentRestoreMode == RestoreMode.Overwrite)
             {
                 
-                if (CompanyVersion == SupportedAccountsVersionNumber.VersionNo28)
+                if (CompanyVersion == SupportedAccountsVersionNumber.AccountsV28)
                 {
                     NotifyCompanyChangeOnThread28(destinationPath);
                 }
-                else if (CompanyVersion >= SupportedAccountsVersionNumber.VersionNo29)
+                else if (CompanyVersion >= SupportedAccountsVersionNumber.AccountsV29)
                 {
                     NotifyCompanyChangeOnThread(destinationPath, CompanyVersion);
                 }
@@ -148,18 +148,18 @@ namespace Sage.DALRONO.AccountantsDatasetManager.ImportWiz
 
                 visitedPages.Add("Select File");
 
-                if (importMode == ImportMode.BackupDesktopTime2Time)
+                if (importMode == ImportMode.AddExisting)
                 {
                     visitedPages.Add("Confirm Details");
                     visitedPages.Add("Finish");
                 }
-                if (importMode == ImportMode.BackupInReminderFormat)
+                if (importMode == ImportMode.Import001)
                 {
                     visitedPages.Add("Confirm Details");
                     visitedPages.Add("Location Details");
                     visitedPages.Add("Finish");
                 }
-                if (importMode == ImportMode.BackupSecureAccountsEnviroment)
+                if (importMode == ImportMode.ImportSae)
                 {
                     visitedPages.Add("Confirm Details");
                     visitedPages.Add("Location Details");
@@ -244,11 +244,11 @@ namespace Sage.DALRONO.AccountantsDatasetManager.ImportWiz
         {
             if (backupPath.EndsWith("001"))
             {
-                this.importMode = ImportMode.BackupInReminderFormat;
+                this.importMode = ImportMode.Import001;
             }
             else if (backupPath.ToUpper().EndsWith("SAE"))
             {
-                this.importMode = ImportMode.BackupSecureAccountsEnviroment;
+                this.importMode = ImportMode.ImportSae;
             }
             else
             {
@@ -265,7 +265,7 @@ namespace Sage.DALRONO.AccountantsDatasetManager.ImportWiz
         {
             // With Unknown mode nothing is read, and the result depends on whatever
             // backupFileError holds from an earlier call.
-            if (importMode == ImportMode.BackupInReminderFormat)
+            if (importMode == ImportMode.Import001)
             {
                 ICompanyInfo companyInfo = _controller.GetCompanyInfoFromBackup(backupPath, out backupFileError);
 
@@ -276,7 +276,7 @@ namespace Sage.DALRONO.AccountantsDatasetManager.ImportWiz
                     CompanyBuildVersion = companyInfo.Watermark;
                 }
             }
-            else if (importMode == ImportMode.BackupSecureAccountsEnviroment)
+            else if (importMode == ImportMode.ImportSae)
             {
                 int versionNumber = _controller.GetRawVersionNumberFromAccLinkBackup(backupPath, out backupFileError);
 
@@ -414,11 +414,11 @@ namespace Sage.DALRONO.AccountantsDatasetManager.ImportWiz
             string errors = string.Empty;
             // Returns false for a version other than 28 that is not at least 29; connector errors
             // are discarded.
-            if (CompanyVersion == SupportedAccountsVersionNumber.VersionNo28)
+            if (CompanyVersion == SupportedAccountsVersionNumber.AccountsV28)
             {
                 return DataServiceConnector28.Instance.IsDataServiceRunning(sPath, out errors);            
             }
-            else if (CompanyVersion >= SupportedAccountsVersionNumber.VersionNo29)
+            else if (CompanyVersion >= SupportedAccountsVersionNumber.AccountsV29)
             {
                 return VersionedDataServiceConnectorFactory.Instance.GetVersionedDataServiceConnector(CompanyVersion).IsDataServiceRunning(sPath, out errors);
             }

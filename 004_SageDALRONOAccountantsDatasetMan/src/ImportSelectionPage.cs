@@ -37,7 +37,7 @@ namespace Sage.DALRONO.AccountantsDatasetManager.ImportWiz
         private void ImportSelectionPage_SetActive(object sender, System.ComponentModel.CancelEventArgs e)
 		{
             SetWizardButtons(WizardButtons.Next);
-            _context.CurrentImportMode = ImportMode.UnknownBackup;
+            _context.CurrentImportMode = ImportMode.Unknown;
 
             UpdateFlowControl(_context.VisitedPages, pageTitle.Text);
         }
@@ -57,7 +57,7 @@ namespace Sage.DALRONO.AccountantsDatasetManager.ImportWiz
                 {
                     // Existing Location
                     _context.DestinationPath = locationTextBox.Text;
-                    _context.CurrentImportMode = ImportMode.ImportExisting;
+                    _context.CurrentImportMode = ImportMode.AddExisting;
                 }
                 else if (importBackupRadioButton.Checked)
                 {
@@ -65,13 +65,13 @@ namespace Sage.DALRONO.AccountantsDatasetManager.ImportWiz
                     if (File.Exists(locationTextBox.Text))
                         _context.BackupPath = locationTextBox.Text;
                     else
-                        _context.CurrentImportMode = ImportMode.UnknownBackup;
+                        _context.CurrentImportMode = ImportMode.Unknown;
                 }
 
                 switch (_context.CurrentImportMode)
                 {
-                    case ImportMode.ImportBackup:
-                    case ImportMode.Upload:
+                    case ImportMode.Import001:
+                    case ImportMode.ImportSae:
                     // Name and version are read from the backup first; only when that succeeds are
                     // its contents loaded and the user sent on to confirm.
                     if (_context.SetCompanyNameAndVersionFromBackup())
@@ -85,7 +85,7 @@ namespace Sage.DALRONO.AccountantsDatasetManager.ImportWiz
                             e.NewPage = this.Name; //Stops you from exiting the wizard illegitimately!
                         }
                         break;
-                    case ImportMode.ImportExisting:
+                    case ImportMode.AddExisting:
                         // The path is passed through RemoveAppendedACCDATA before the
                         // existing-company check, so the check and later pages use the trimmed
                         // path.
@@ -103,7 +103,7 @@ namespace Sage.DALRONO.AccountantsDatasetManager.ImportWiz
                             e.NewPage = this.Name; //Stops you from exiting the wizard illegitimately!
                         }
                         break;
-                    case ImportMode.UnknownBackup:
+                    case ImportMode.Unknown:
                         MessageBox.Show("The file selected does not appear to be a valid Ledgerly Backup File.", Application.ProductName, MessageBoxButtons.OK);
                         e.NewPage = this.Name; //Stops you from exiting the wizard illegitimately!
                         break;
@@ -151,7 +151,7 @@ namespace Sage.DALRONO.AccountantsDatasetManager.ImportWiz
                 locationTextBox.Text = Environment.GetFolderPath(folderBrowserDialog.RootFolder);
             else // defaults to Accounts Data folder if it exists...
             {
-                string folderPath = NewCompanyHelper.GetLatestAccountsDataPath(SupportedAccountsVersionNumber.ThirtyThree);
+                string folderPath = NewCompanyHelper.GetLatestAccountsDataPath(SupportedAccountsVersionNumber.AccountsV33);
 
                 if (string.IsNullOrEmpty(folderPath) || !Directory.Exists(folderPath))
                 {

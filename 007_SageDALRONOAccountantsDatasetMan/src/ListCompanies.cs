@@ -842,13 +842,13 @@ namespace Sage.DALRONO.AccountantsDatasetManager.UI
             goToToolStripMenuItem.DropDownItems.Clear();
 
             // build a go to menu for all supported range of product versions
-            foreach (SupportedAccountsVersionNumber accountsVersion in _controller.GetAccountsActivationStatus(includeProductName: false).Keys)
+            foreach (SupportedAccountsVersionNumber accountsVersion in _controller.GetAccountsActivationStatus(refreshCache: false).Keys)
             {
                 var activationState = _controller.GetAccountsVersionActivationStatus(accountsVersion, false);
 
                 // Versions with full features get an enabled entry, and versions with only 001
                 // import support get a disabled one. Versions in any other state get no entry.
-                if( activationState.Equals(ADMAccountsActivatedState.Type_001_Import_Supported) || activationState.Equals(ADMAccountsActivatedState.Full_Feature_Supported) )
+                if( activationState.Equals(ADMAccountsActivatedState.Installed) || activationState.Equals(ADMAccountsActivatedState.InstalledClientManager) )
                 {
                     var item = CreateToolStripMenuItemForAccounts(accountsVersion);
 
@@ -856,7 +856,7 @@ namespace Sage.DALRONO.AccountantsDatasetManager.UI
 
                     goToToolStripMenuItem.DropDownItems.Add(item);
 
-                    if(!activationState.Equals(ADMAccountsActivatedState.Full_Feature_Supported)) 
+                    if(!activationState.Equals(ADMAccountsActivatedState.InstalledClientManager)) 
                     {
                         // component must be here and disabled cause we can handle 001 import scenarios
                         item.Enabled = false;
@@ -876,11 +876,11 @@ namespace Sage.DALRONO.AccountantsDatasetManager.UI
 
             // This relies on the enum order: V15 and later use one icon, V14 another, and anything
             // earlier a third.
-            if (versionNo >= SupportedAccountsVersionNumber.V15)
+            if (versionNo >= SupportedAccountsVersionNumber.AccountsV15)
             {
                 result.Image = new Icon(Resources.SG50, 16, 16).ToBitmap();
             }
-            else if( versionNo == SupportedAccountsVersionNumber.V14 )
+            else if( versionNo == SupportedAccountsVersionNumber.AccountsV14 )
             {
                 result.Image = new Icon(Resources.sage, 16, 16).ToBitmap();
             }
@@ -1118,7 +1118,7 @@ namespace Sage.DALRONO.AccountantsDatasetManager.UI
                     //check if the file is for the selected company..
                     if (iniCoName == companyName)
                     {
-                        SupportedAccountsVersionNumber accVersionNumber = _controller.GetRawVersionNumberFromAccLinkBackup(filePath, out versionNumberYear);
+                        int accVersionNumber = _controller.GetRawVersionNumberFromAccLinkBackup(filePath, out versionNumberYear);
                         
                         FillTabbedListView(accountantsLinkListView, 
                                             iniCoName, 

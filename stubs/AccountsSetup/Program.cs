@@ -1,8 +1,9 @@
 // Stand-in for the accounting application's installation program. For each version it is given it
 // copies the stand-in application (AccountsApp) into <install folder>/<version>, writes the
 // version's registry entry (HKLM\Software\Sage\Line 50\<version>: InstallDir, Program, Is64Bit),
-// and lays out the version's program-data folder with an empty company list file (COMPANY).
-//   AccountsSetup.exe <install folder> <version> [<version> ...]
+// and lays out the version's program-data folder with an empty company list file (COMPANY). With
+// --company it also makes an empty company of the first version in that folder and lists it.
+//   AccountsSetup.exe <install folder> <version> [<version> ...] [--company <dataset folder>]
 using System;
 using System.IO;
 using Microsoft.Win32;
@@ -19,6 +20,13 @@ namespace AccountsSetup
             {
                 Console.Error.WriteLine("usage: AccountsSetup.exe <install folder> <version> [<version> ...]");
                 return 1;
+            }
+            string company = null;
+            int companyArg = Array.IndexOf(args, "--company");
+            if (companyArg > 0 && companyArg + 1 < args.Length)
+            {
+                company = Path.GetFullPath(args[companyArg + 1]);
+                Array.Resize(ref args, companyArg);
             }
             string application = Path.Combine(Path.GetDirectoryName(typeof(Program).Assembly.Location), "AccountsApp");
             using (RegistryKey accounts = Registry.LocalMachine.CreateSubKey(AccountsAppHelper.AccountsRegistryKey))
@@ -49,6 +57,11 @@ namespace AccountsSetup
                         File.WriteAllText(companyFile, string.Empty);
                     }
                     Console.WriteLine("Installed version {0}: program {1}, company list {2}", (int)version, program, companyFile);
+                    if (company != null && i == 1)
+                    {
+                        NewCompanyHelper.CreateCompany(company, version);
+                        Console.WriteLine("Company of version {0} made in {1}", (int)version, company);
+                    }
                 }
             }
             return 0;
