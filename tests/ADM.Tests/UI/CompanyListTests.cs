@@ -1,8 +1,5 @@
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using Sage.DALRONO.AccountantsDatasetManager.Interfaces;
-using Sage.DALRONO.AccountantsDatasetManager.Model.Helpers;
 using Xunit;
 
 namespace ADM.Tests.UI
@@ -20,13 +17,7 @@ namespace ADM.Tests.UI
             _machine = machine;
         }
 
-        private string Dataset(int version, string name)
-        {
-            string path = _machine.NewFolder(name);
-            TestData.CreateDataset(path, version, name);
-            File.AppendAllLines(NewCompanyHelper.GetCompanyFilePath((SupportedAccountsVersionNumber)version), new[] { path });
-            return path;
-        }
+        private string Dataset(int version, string name) => MainWindow.Listed(_machine, version, name);
 
         [Fact]
         public void TheListShowsEachCompanyWithItsDetails()

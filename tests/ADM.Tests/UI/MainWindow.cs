@@ -47,6 +47,17 @@ namespace ADM.Tests.UI
         /// </summary>
         public List<string> Messages { get; } = new List<string>();
 
+        /// <summary>
+        /// A new dataset of the version, listed in its company list file.
+        /// </summary>
+        public static string Listed(TestMachine machine, int version, string name)
+        {
+            string path = machine.NewFolder(name);
+            TestData.CreateDataset(path, version, name);
+            File.AppendAllLines(NewCompanyHelper.GetCompanyFilePath((SupportedAccountsVersionNumber)version), new[] { path });
+            return path;
+        }
+
         public static void Set(object target, string field, object value) => target.GetType().GetField(field, Members).SetValue(target, value);
 
         public static T Get<T>(object target, string field)
