@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -120,6 +121,43 @@ namespace ADM.Tests.UI
                 Assert.Contains("Acme,", reports[1]);
                 Assert.Contains("Jo Contact", reports[1]);
                 Assert.DoesNotContain("Bravo,", reports[1]);
+            }
+        }
+
+        [Fact]
+        public void TheFileTabsListTheCompanysBackupsAndDeleteAndEmailActOnTheSelectedFile()
+        {
+            string acme = MainWindow.Listed(_machine, 29, "Acme");
+            string backup = Path.Combine(_machine.NewFolder("backups"), "ACME.001");
+            TestData.Write001(backup, "SAGEBACKUP", "Acme", "29.1.0.15", 2915, new Dictionary<string, byte[]> { { "SETUP.DTA", File.ReadAllBytes(Path.Combine(acme, "ACCDATA", "SETUP.DTA")) } });
+            File.WriteAllText(Path.Combine(acme, "ACCDATA", "SETTINGS.INI"), "[Backup]\nFile1=" + backup + "\n");
+            string export = Path.Combine(acme, "exports", "ACME.SAE");
+            Directory.CreateDirectory(Path.GetDirectoryName(export));
+            TestData.WriteSae(export, new Dictionary<string, string> { { "CO", "Acme" }, { "MA", "29" }, { "MI", "1" } }, new Dictionary<string, byte[]>());
+            string outbox = _machine.NewFolder("outbox");
+            Environment.SetEnvironmentVariable("MAPI_OUTBOX", outbox);
+
+            using (var window = new MainWindow())
+            {
+                ListView backups = window.Get<ListView>("backupListView"), links = window.Get<ListView>("accountantsLinkListView");
+                window.Select("Acme");
+                window.Drive(() => { }, () => backups.Items.Count == 1);
+                Assert.StartsWith("Acme|v29|" + backup + "|", MainWindow.Rows(backups)[0]);
+                Assert.StartsWith("Acme|v29|" + export + "|", Assert.Single(MainWindow.Rows(links)));
+
+                window.Get<TabControl>("backupView").SelectedTab = window.Get<TabPage>("accountantsLinkTab");
+                links.Items[0].Selected = true;
+                window.Click("emailToolStripButton");
+                RecordingView.Until(() => Directory.GetFiles(outbox).Length == 1);
+                Assert.Contains("Attachment: " + export, File.ReadAllText(Directory.GetFiles(outbox)[0]));
+
+                window.Get<TabControl>("backupView").SelectedTab = window.Get<TabPage>("backupTab");
+                backups.Focus();
+                backups.Items[0].Selected = true;
+                window.Drive(() => window.Click("deleteToolStripButton"),
+                    window.Answer("Are you sure you want to delete your Backup file?", DialogResult.Yes), window.Answer("File Deleted"));
+                Assert.False(File.Exists(backup));
+                Assert.True(File.Exists(export));
             }
         }
 
