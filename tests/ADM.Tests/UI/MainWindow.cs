@@ -23,10 +23,12 @@ namespace ADM.Tests.UI
     {
         private const BindingFlags Members = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
         private readonly Control _pump = new Control();
+        private int _scans;
 
         public MainWindow()
         {
             IntPtr pumpHandle = _pump.Handle;
+            Controller.ScanCompaniesComplete += (sender, e) => Interlocked.Increment(ref _scans);
             Set(Controller, "_view", Form);
             Set(Form, "_controller", Controller);
             Drive(() =>
@@ -94,28 +96,37 @@ namespace ADM.Tests.UI
         }
 
         /// <summary>
-        /// True once the company list has been read again; a list longer than the licence allows
-        /// (none here) brings its warning, which is answered.
+        /// A step that comes true once the company list has been read again after the step was
+        /// made; a list longer than the licence allows (none here) brings its warning, which is
+        /// answered.
         /// </summary>
-        public bool Refreshed()
+        public Func<bool> Refreshed
         {
-            return !Get<ToolStripItem>("labelProgress").Available && (Controller.AllCompanies.Count == 0 || Answer("more company datasets than your licence")());
+            get
+            {
+                Func<bool> licenceWarning = Answer("more company datasets than your licence");
+                int scans = _scans;
+                return () => _scans > scans && !Get<ToolStripItem>("labelProgress").Available && (Controller.AllCompanies.Count == 0 || licenceWarning());
+            }
         }
 
         /// <summary>
-        /// A step that answers the open message box whose text holds the given text.
+        /// A step that answers the message box whose text holds the given text, and comes true
+        /// once the box has gone.
         /// </summary>
         public Func<bool> Answer(string text, DialogResult answer = DialogResult.OK)
         {
+            bool answered = false;
             return () =>
             {
                 Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.GetType().Name == "MessageBoxForm" && Get<string>(form, "msgbox_text").Contains(text));
-                if (box != null)
+                if (box != null && !answered)
                 {
                     Messages.Add(Get<string>(box, "msgbox_text"));
                     box.DialogResult = answer;
+                    answered = true;
                 }
-                return box != null;
+                return answered && box == null;
             };
         }
 
