@@ -14,51 +14,22 @@ using Sage.DALRONO.AccountantsDatasetManager.UI;
 namespace ADM.Tests.UI
 {
     /// <summary>
-    /// The main window bound to its controller as Program binds them, opened behind the licence
-    /// check: binding runs OnControllerInitialised, which asks for an activation that the licence
-    /// service always refuses, so the binding's two references are set here and what follows the
-    /// check is called. Dialogs are modal, so a test hands the steps that answer them to Drive.
+    /// Drives the program's modal dialogs: a test hands Drive the steps that answer them.
     /// </summary>
-    public sealed class MainWindow : IDisposable
+    public class Driver : IDisposable
     {
-        private const BindingFlags Members = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+        protected const BindingFlags Members = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
         private readonly Control _pump = new Control();
-        private int _scans;
 
-        public MainWindow()
+        public Driver()
         {
             IntPtr pumpHandle = _pump.Handle;
-            Controller.ScanCompaniesComplete += (sender, e) => Interlocked.Increment(ref _scans);
-            Set(Controller, "_view", Form);
-            Set(Form, "_controller", Controller);
-            Drive(() =>
-            {
-                ((IListCompaniesController)Controller).EnsureAllVersionsAreActivated();
-                Call("DynamicallyBuildGotoLinks");
-                Form.Show();
-                Call("RefreshCompanyList");
-            }, Refreshed);
         }
-
-        public ListCompanies Form { get; } = new ListCompanies();
-
-        public ListCompaniesController Controller { get; } = new ListCompaniesController();
 
         /// <summary>
         /// The text of each message box answered, in order.
         /// </summary>
         public List<string> Messages { get; } = new List<string>();
-
-        /// <summary>
-        /// A new dataset of the version, listed in its company list file.
-        /// </summary>
-        public static string Listed(TestMachine machine, int version, string name)
-        {
-            string path = machine.NewFolder(name);
-            TestData.CreateDataset(path, version, name);
-            File.AppendAllLines(NewCompanyHelper.GetCompanyFilePath((SupportedAccountsVersionNumber)version), new[] { path });
-            return path;
-        }
 
         public static void Set(object target, string field, object value) => target.GetType().GetField(field, Members).SetValue(target, value);
 
@@ -73,41 +44,6 @@ namespace ADM.Tests.UI
                 }
             }
             throw new MissingFieldException(target.GetType().Name, field);
-        }
-
-        public T Get<T>(string field) => Get<T>(Form, field);
-
-        public object Call(string method, params object[] args) => Form.GetType().GetMethod(method, Members).Invoke(Form, args);
-
-        public void Click(string item) => Get<ToolStripItem>(item).PerformClick();
-
-        public ListView Companies => Get<ListView>("listViewCompanies");
-
-        /// <summary>
-        /// The rows of a list view as its cells joined by "|".
-        /// </summary>
-        public static string[] Rows(ListView list) => list.Items.Cast<ListViewItem>().Select(item => string.Join("|", item.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(cell => cell.Text))).ToArray();
-
-        public void Select(string companyName)
-        {
-            ListViewItem row = Companies.Items.Cast<ListViewItem>().Single(item => item.Text == companyName);
-            Companies.Focus();
-            row.Selected = true;
-        }
-
-        /// <summary>
-        /// A step that comes true once the company list has been read again after the step was
-        /// made; a list longer than the licence allows (none here) brings its warning, which is
-        /// answered.
-        /// </summary>
-        public Func<bool> Refreshed
-        {
-            get
-            {
-                Func<bool> licenceWarning = Answer("more company datasets than your licence");
-                int scans = _scans;
-                return () => _scans > scans && !Get<ToolStripItem>("labelProgress").Available && (Controller.AllCompanies.Count == 0 || licenceWarning());
-            }
         }
 
         /// <summary>
@@ -189,10 +125,90 @@ namespace ADM.Tests.UI
             }
         }
 
-        public void Dispose()
+        public virtual void Dispose()
+        {
+            _pump.Dispose();
+        }
+    }
+
+    /// <summary>
+    /// The main window bound to its controller as Program binds them, opened behind the licence
+    /// check: binding runs OnControllerInitialised, which asks for an activation that the licence
+    /// service always refuses, so the binding's two references are set here and what follows the
+    /// check is called. Dialogs are modal, so a test hands the steps that answer them to Drive.
+    /// </summary>
+    public sealed class MainWindow : Driver
+    {
+        private int _scans;
+
+        public MainWindow()
+        {
+            Controller.ScanCompaniesComplete += (sender, e) => Interlocked.Increment(ref _scans);
+            Set(Controller, "_view", Form);
+            Set(Form, "_controller", Controller);
+            Drive(() =>
+            {
+                ((IListCompaniesController)Controller).EnsureAllVersionsAreActivated();
+                Call("DynamicallyBuildGotoLinks");
+                Form.Show();
+                Call("RefreshCompanyList");
+            }, Refreshed);
+        }
+
+        public ListCompanies Form { get; } = new ListCompanies();
+
+        public ListCompaniesController Controller { get; } = new ListCompaniesController();
+
+        /// <summary>
+        /// A new dataset of the version, listed in its company list file.
+        /// </summary>
+        public static string Listed(TestMachine machine, int version, string name)
+        {
+            string path = machine.NewFolder(name);
+            TestData.CreateDataset(path, version, name);
+            File.AppendAllLines(NewCompanyHelper.GetCompanyFilePath((SupportedAccountsVersionNumber)version), new[] { path });
+            return path;
+        }
+
+        public T Get<T>(string field) => Get<T>(Form, field);
+
+        public object Call(string method, params object[] args) => Form.GetType().GetMethod(method, Members).Invoke(Form, args);
+
+        public void Click(string item) => Get<ToolStripItem>(item).PerformClick();
+
+        public ListView Companies => Get<ListView>("listViewCompanies");
+
+        /// <summary>
+        /// The rows of a list view as its cells joined by "|".
+        /// </summary>
+        public static string[] Rows(ListView list) => list.Items.Cast<ListViewItem>().Select(item => string.Join("|", item.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(cell => cell.Text))).ToArray();
+
+        public void Select(string companyName)
+        {
+            ListViewItem row = Companies.Items.Cast<ListViewItem>().Single(item => item.Text == companyName);
+            Companies.Focus();
+            row.Selected = true;
+        }
+
+        /// <summary>
+        /// A step that comes true once the company list has been read again after the step was
+        /// made; a list longer than the licence allows (none here) brings its warning, which is
+        /// answered.
+        /// </summary>
+        public Func<bool> Refreshed
+        {
+            get
+            {
+                Func<bool> licenceWarning = Answer("more company datasets than your licence");
+                int scans = _scans;
+                return () => _scans > scans && !Get<ToolStripItem>("labelProgress").Available && (Controller.AllCompanies.Count == 0 || licenceWarning());
+            }
+        }
+
+        public override void Dispose()
         {
             Form.Dispose();
-            _pump.Dispose();
+            base.Dispose();
             foreach (int version in TestMachine.InstalledVersions)
             {
                 File.WriteAllText(NewCompanyHelper.GetCompanyFilePath((SupportedAccountsVersionNumber)version), string.Empty);
