@@ -104,7 +104,7 @@ namespace ADM.Tests.UI
                 }).ToArray());
 
                 AssertRestored(window, existing);
-                Assert.Equal(1, window.Companies.Items.Count);
+                Assert.Single(window.Companies.Items.Cast<ListViewItem>());
             }
         }
 
