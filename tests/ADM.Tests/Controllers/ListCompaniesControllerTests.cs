@@ -156,7 +156,7 @@ namespace ADM.Tests.Controllers
 
             bool accepted = _controller.InterrogateBackupFile(file, destination);
 
-            string call = Assert.Single(_view.Calls.Where(c => !c.StartsWith("OnControllerInitialised") && !c.StartsWith("CreateCompanyOnThread")));
+            string call = Assert.Single(_view.Calls, c => !c.StartsWith("OnControllerInitialised") && !c.StartsWith("CreateCompanyOnThread"));
             Assert.StartsWith(string.Format(expected, file, destination), call);
             Assert.Equal(!call.StartsWith("ReportBackupFileError"), accepted);
             Assert.Equal(call.StartsWith("LaunchRestore"), _view.Calls.Contains(string.Format("CreateCompanyOnThread: {0}, AccountsV29", destination)));
