@@ -260,8 +260,15 @@ namespace InstallerUI.ViewModels
 
             SetupEventHandlersForLogging();
 
-            bootstrapper.DetectRelatedBundle +=
-                (object _, DetectRelatedBundleEventArgs ea) => { LogEvent("DetectRelatedBundle", ea); };
+            bootstrapper.DetectRelatedBundle += (object _, DetectRelatedBundleEventArgs ea) =>
+            {
+                LogEvent("DetectRelatedBundle", ea);
+                // An installed newer bundle of this family makes this install a downgrade.
+                if (ea.RelationType == RelationType.Upgrade && new Version(ea.Version) > _model.Version)
+                {
+                    Downgrade = true;
+                }
+            };
 
             bootstrapper.PlanRelatedBundle +=
                 (object _, PlanRelatedBundleEventArgs ea) => { LogEvent("PlanRelatedBundle", ea); };

@@ -47,7 +47,7 @@ namespace WixToolset.BootstrapperApplicationApi
 
     public enum Display { None, Passive, Full }
 
-    public enum RelationType { None }
+    public enum RelationType { None, Upgrade }
 
     /// <summary>An answer to the engine, numbered like the Windows message box results.</summary>
     public enum Result { None = 0, Retry = 4, Ignore = 5, Yes = 6 }

@@ -8,7 +8,6 @@ namespace WixToolset.BootstrapperApplicationApi
     public class StartupEventArgs : EventArgs { }
     public class ShutdownEventArgs : EventArgs { }
     public class DetectForwardCompatibleBundleEventArgs : EventArgs { }
-    public class DetectRelatedBundleEventArgs : EventArgs { }
     public class DetectRelatedMsiPackageEventArgs : EventArgs { }
     public class DetectUpdateBeginEventArgs : EventArgs { }
     public class DetectUpdateEventArgs : EventArgs { }
@@ -36,6 +35,14 @@ namespace WixToolset.BootstrapperApplicationApi
     public class LaunchApprovedExeCompleteEventArgs : EventArgs { }
     public class UnregisterBeginEventArgs : EventArgs { }
     public class UnregisterCompleteEventArgs : EventArgs { }
+
+    /// <summary>A bundle found installed that is related to this one; Version is its bundle version.</summary>
+    public class DetectRelatedBundleEventArgs : EventArgs
+    {
+        public DetectRelatedBundleEventArgs(RelationType relationType, string version) { RelationType = relationType; Version = version; }
+        public RelationType RelationType { get; }
+        public string Version { get; }
+    }
 
     public class DetectCompleteEventArgs : EventArgs
     {

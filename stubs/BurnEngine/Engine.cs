@@ -2,6 +2,8 @@
 // installs the bundle's packages. It installs nothing: it keeps the bundle's variables, takes the
 // bundle's packages from BootstrapperApplicationData.xml, and on Detect, Plan and Apply raises the
 // begin, package and complete events for them on a thread of its own, as the real engine does.
+// A bundle of the same upgrade family found installed is named by the variable RelatedBundleVersion
+// (its version): Detect reports it first, as an upgrade-related bundle.
 // What a package does when applied is set per package: its exit code (PackageExitCodes; 0 by
 // default, 3010 succeeds and asks for a restart, any other fails the apply) and whether its files
 // are in use (FilesInUse; asked again for as long as the application answers Retry).
@@ -120,6 +122,10 @@ namespace BurnEngineStandIn
         {
             Start(() =>
             {
+                if (ContainsVariable("RelatedBundleVersion"))
+                {
+                    _application.OnDetectRelatedBundle(new DetectRelatedBundleEventArgs(RelationType.Upgrade, GetVariableString("RelatedBundleVersion")));
+                }
                 foreach (string package in _packages)
                 {
                     _application.OnDetectPackageBegin(new DetectPackageBeginEventArgs());

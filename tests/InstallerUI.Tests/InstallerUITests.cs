@@ -117,6 +117,16 @@ public class InstallerUITests
     }
 
     [Fact]
+    public void NewerInstalledBundleIsADowngradeAndEndsOnTheFailurePage()
+    {
+        Start("RelatedBundleVersion=2.0.0.0");
+
+        var failed = WaitForPage<InstallFailedViewModel>(page => page.ErrorCollection.Count == 1);
+        Assert.True(_main.Downgrade);
+        Assert.Equal(1638, failed.ErrorCollection[0].ErrorCode);
+    }
+
+    [Fact]
     public void RestartTurnsExitCodeZeroInto3010()
     {
         Start();
