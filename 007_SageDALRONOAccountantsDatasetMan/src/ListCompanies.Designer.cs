@@ -297,6 +297,8 @@ namespace Sage.DALRONO.AccountantsDatasetManager.UI
             this.toolStripSearchBox.Font = new System.Drawing.Font("Segoe UI", 9F);
             this.toolStripSearchBox.Name = "toolStripSearchBox";
             this.toolStripSearchBox.Size = new System.Drawing.Size(100, 46);
+            // Mono sizes a tool strip text box to its text: the box is held at its width.
+            this.toolStripSearchBox.TextBox.MinimumSize = this.toolStripSearchBox.TextBox.MaximumSize = new System.Drawing.Size(100, 0);
             this.toolStripSearchBox.ToolTipText = "Search for companies by name";
             this.toolStripSearchBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.OnSearchKeyUp);
             // 

@@ -102,7 +102,10 @@ namespace Sage.DALRONO.AccountantsDatasetManager.UI.Progress
                 _disabledOwner.Enabled = true;
             }
 
+            // Mono ignores a close request while another modal form (the wizard) is the active
+            // one; disposing the window ends it there too.
             Close();
+            Dispose();
         }
 
         private void UpdateProgress()

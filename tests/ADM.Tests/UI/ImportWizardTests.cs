@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Sage.DALRONO.AccountantsDatasetManager.ImportWiz;
 using Sage.DALRONO.AccountantsDatasetManager.Interfaces;
 using Sage.DALRONO.AccountantsDatasetManager.Model.Helpers;
+using Sage.DALRONO.AccountantsDatasetManager.UI.Progress;
 using Xunit;
 
 namespace ADM.Tests.UI
@@ -111,21 +112,29 @@ namespace ADM.Tests.UI
         [Fact]
         public void AnAccountantLinkFileIsRestoredWithItsPasswordAndAWrongOneIsRefused()
         {
-            string export = Backup("ACME.SAE", "Acme Trading", new Dictionary<string, string> { { "CO", "Acme Trading" }, { "UN", "{ABC-29}" }, { "MA", "29" }, { "MI", "1" }, { "PA", "secret" } });
+            string export = Backup("ACME.SAE", "Acme Trading", new Dictionary<string, string>
+            {
+                { "CO", "Acme Trading" }, { "UN", "{ABC-29}" }, { "DA", "9000" }, { "MA", "29" }, { "MI", "1" }, { "CM", "Year end 2026" }, { "TY", "1" }, { "PA", "secret" },
+            });
             string destination = Path.Combine(_machine.NewFolder("clients"), "Acme");
 
             using (var window = new MainWindow())
             {
-                window.Drive(() => window.Click("importToolStripButton"), ToLocation(export).Concat(new[]
-                {
+                window.Drive(() => window.Click("importToolStripButton"),
+                    Step(wizard => { Page<TextBox>(wizard, "_selectionPage", "locationTextBox").Text = export; Press(wizard, "nextButton"); }),
+                    Step(wizard =>
+                    {
+                        Assert.Contains("Contents: Year end 2026", Page<TextBox>(wizard, "_confirmPage", "detailsTextBox").Text);
+                        Press(wizard, "nextButton");
+                    }),
                     Step(wizard => { Context(wizard).DestinationPath = destination; wizard.SetActivePage(3); }),
                     Step(wizard => { Page<TextBox>(wizard, "_passwordPage", "passwordTextBox").Text = "Secret"; Press(wizard, "nextButton"); }),
                     window.Answer("The password is incorrect."),
                     Step(wizard => { Page<TextBox>(wizard, "_passwordPage", "passwordTextBox").Text = "secret"; Press(wizard, "nextButton"); }),
-                    Finished, window.Refreshed,
-                }).ToArray());
+                    Finished, window.Refreshed);
 
                 AssertRestored(window, destination);
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), form => form is ProgressDialog);
             }
         }
 
