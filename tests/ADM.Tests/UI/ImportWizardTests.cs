@@ -40,14 +40,19 @@ namespace ADM.Tests.UI
         private static Func<bool> Step(Action<ImportWizard> act) => MainWindow.On(act);
 
         /// <summary>
-        /// Picks the file on the first page and goes on to the location page.
+        /// Picks the file on the first page and, once the confirm page shows the backup's contents,
+        /// goes on to the location page.
         /// </summary>
-        private static Func<bool>[] ToLocation(string file)
+        private static Func<bool>[] ToLocation(string file, string contents)
         {
             return new[]
             {
                 Step(wizard => { Page<TextBox>(wizard, "_selectionPage", "locationTextBox").Text = file; Press(wizard, "nextButton"); }),
-                Step(wizard => Press(wizard, "nextButton")),
+                Step(wizard =>
+                {
+                    Assert.Contains("Contents: " + contents, Page<TextBox>(wizard, "_confirmPage", "detailsTextBox").Text);
+                    Press(wizard, "nextButton");
+                }),
             };
         }
 
@@ -93,7 +98,7 @@ namespace ADM.Tests.UI
 
             using (var window = new MainWindow())
             {
-                window.Drive(() => window.Click("importToolStripButton"), ToLocation(backup).Concat(new[]
+                window.Drive(() => window.Click("importToolStripButton"), ToLocation(backup, "Full backup").Concat(new[]
                 {
                     Step(wizard =>
                     {
@@ -120,18 +125,14 @@ namespace ADM.Tests.UI
 
             using (var window = new MainWindow())
             {
-                window.Drive(() => window.Click("importToolStripButton"),
-                    Step(wizard => { Page<TextBox>(wizard, "_selectionPage", "locationTextBox").Text = export; Press(wizard, "nextButton"); }),
-                    Step(wizard =>
-                    {
-                        Assert.Contains("Contents: Year end 2026", Page<TextBox>(wizard, "_confirmPage", "detailsTextBox").Text);
-                        Press(wizard, "nextButton");
-                    }),
+                window.Drive(() => window.Click("importToolStripButton"), ToLocation(export, "Year end 2026").Concat(new[]
+                {
                     Step(wizard => { Context(wizard).DestinationPath = destination; wizard.SetActivePage(3); }),
                     Step(wizard => { Page<TextBox>(wizard, "_passwordPage", "passwordTextBox").Text = "Secret"; Press(wizard, "nextButton"); }),
                     window.Answer("The password is incorrect."),
                     Step(wizard => { Page<TextBox>(wizard, "_passwordPage", "passwordTextBox").Text = "secret"; Press(wizard, "nextButton"); }),
-                    Finished, window.Refreshed);
+                    Finished, window.Refreshed,
+                }).ToArray());
 
                 AssertRestored(window, destination);
                 Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), form => form is ProgressDialog);
