@@ -179,7 +179,10 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Controllers
                 // A non-empty hint produces a new list, a snapshot taken at this moment. The match
                 // is a case-insensitive substring test on CompanyName, for example "smith" matches
                 // "J Smith Ltd".
-                _filteredCompanyCollection = new List<ICompanyInfo>(_allCompanies.Where(x => x.CompanyName.ToLower().Contains(searchHint.ToLower()) ));
+                lock (_companiesLock)
+                {
+                    _filteredCompanyCollection = new List<ICompanyInfo>(_allCompanies.Where(x => x.CompanyName.ToLower().Contains(searchHint.ToLower()) ));
+                }
             }
             else
             {
@@ -285,13 +288,16 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Controllers
         {
             var companies = CompanyReaderHelper.GetCompaniesDefinedInCompanyFile(companyFile, true, GetAccountsActivationStatus());
 
-            foreach (var company in companies)
+            lock (_companiesLock)
             {
-                // Companies listed in several company files, or more than once, are added only
-                // once, judged by normalised path.
-                if (!IsCompanyPathAlreadyInAllCompanies(company))
+                foreach (var company in companies)
                 {
-                _allCompanies.Add(company);
+                    // Companies listed in several company files, or more than once, are added only
+                    // once, judged by normalised path.
+                    if (!IsCompanyPathAlreadyInAllCompanies(company))
+                    {
+                    _allCompanies.Add(company);
+                    }
                 }
             }
         }
@@ -345,13 +351,16 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Controllers
         {
             var companyFilePaths = NewCompanyHelper.GetCompanyFilePaths( GetAccountsActivationStatus() );
 
-            // The shared list is cleared and refilled on this background thread, so readers on
-            // other threads can see it empty or half built until ScanCompaniesComplete is raised.
-            _allCompanies.Clear();
-
-            foreach (var companyFilePath in companyFilePaths)
+            // The shared list is cleared and refilled on this background thread while holding the
+            // list lock, so readers on other threads wait until it is complete.
+            lock (_companiesLock)
             {
-                ProcessCompanyFile(companyFilePath);  
+                _allCompanies.Clear();
+
+                foreach (var companyFilePath in companyFilePaths)
+                {
+                    ProcessCompanyFile(companyFilePath);  
+                }
             }
             OnScanCompaniesComplete();
 
@@ -533,7 +542,10 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Controllers
             // The count is taken from AllCompanies, which is unfiltered. For example, with 10
             // allowed and 10 present, a check with attemptCreate = 1 gives 11 <= 10, which is
             // false.
-            return AllCompanies.Count + attemptCreate <= numberOfAllowedCompanies;
+            lock (_companiesLock)
+            {
+                return AllCompanies.Count + attemptCreate <= numberOfAllowedCompanies;
+            }
         }
 
 
@@ -627,16 +639,19 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Controllers
         {
             IList<SupportedAccountsVersionNumber> versionNumbersToReportOn = new List<SupportedAccountsVersionNumber>();
 
-            foreach (var company in companiesToReportOn)
+            lock (_companiesLock)
             {
-                // Each version appears once, in the order it is first seen among the companies.
-                if (!versionNumbersToReportOn.Contains(company.VersionNo))
-                    versionNumbersToReportOn.Add(company.VersionNo);
+                foreach (var company in companiesToReportOn)
+                {
+                    // Each version appears once, in the order it is first seen among the companies.
+                    if (!versionNumbersToReportOn.Contains(company.VersionNo))
+                        versionNumbersToReportOn.Add(company.VersionNo);
+                }
+
+                CSVReport report = new CSVReport(companiesToReportOn, versionNumbersToReportOn);
+
+                return report.Generate(Path.Combine(FileIOHelper.GetFolderPathToApplicationDataSageADM(), "Reports"));
             }
-
-            CSVReport report = new CSVReport(companiesToReportOn, versionNumbersToReportOn);
-
-            return report.Generate(Path.Combine(FileIOHelper.GetFolderPathToApplicationDataSageADM(), "Reports"));
         }
 
         string IListCompaniesController.RunReport(IList<SupportedAccountsVersionNumber> versionNumbersToReportOn)
@@ -644,11 +659,14 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Controllers
             IList<ICompanyInfo> companiesToReportOn = new List<ICompanyInfo>();
 
             // Draws from the filtered list, so an active search narrows the report.
-            foreach (var company in FilteredCompanies)
+            lock (_companiesLock)
             {
-                if (versionNumbersToReportOn.Contains(company.VersionNo))
+                foreach (var company in FilteredCompanies)
                 {
-                    companiesToReportOn.Add(company);
+                    if (versionNumbersToReportOn.Contains(company.VersionNo))
+                    {
+                        companiesToReportOn.Add(company);
+                    }
                 }
             }
 
@@ -687,11 +705,14 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Controllers
         {
             IList<ICompanyInfo> backupNameVersionPairs = new List<ICompanyInfo>();
 
-            foreach (var companyInfo in AllCompanies)
+            lock (_companiesLock)
             {
-                if (DoesCompanyStartWithNameAndIsSameVersion(companyInfo, nameOfCompanyToRestore, version))
+                foreach (var companyInfo in AllCompanies)
                 {
-                    backupNameVersionPairs.Add(companyInfo);
+                    if (DoesCompanyStartWithNameAndIsSameVersion(companyInfo, nameOfCompanyToRestore, version))
+                    {
+                        backupNameVersionPairs.Add(companyInfo);
+                    }
                 }
             }
             return backupNameVersionPairs;
@@ -712,12 +733,15 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Controllers
             // Both sides are normalised with ACCDATA appended and upper-cased, so a path given
             // with or without the ACCDATA folder, in any letter case, counts as a duplicate.
             var checkPath = AccountsAppHelper.AppendACCDATA(companyToCheck.CompanyPath).ToUpper();
-            foreach (var company in AllCompanies)
+            lock (_companiesLock)
             {
-                // Every entry in AllCompanies must be a CompanyInfo, or this cast throws.
-                if (AccountsAppHelper.AppendACCDATA(((CompanyInfo)company).CompanyPath).ToUpper().Equals(checkPath))
+                foreach (var company in AllCompanies)
                 {
-                    return true;
+                    // Every entry in AllCompanies must be a CompanyInfo, or this cast throws.
+                    if (AccountsAppHelper.AppendACCDATA(((CompanyInfo)company).CompanyPath).ToUpper().Equals(checkPath))
+                    {
+                        return true;
+                    }
                 }
             }
             return false;
@@ -751,6 +775,7 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Controllers
         private IListCompaniesView _view;
         private IList<ICompanyInfo> _allCompanies;
         private IList<ICompanyInfo> _filteredCompanyCollection;
+        private readonly object _companiesLock = new object();
         private CompanyBackupManager _companyBackupManager;
         private CompanyReaderHelper _companyReaderHelper;
 
