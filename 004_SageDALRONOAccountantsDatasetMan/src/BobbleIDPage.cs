@@ -22,7 +22,7 @@ namespace Sage.DALRONO.AccountantsDatasetManager.ImportWiz
         {
             flowLayoutPanel1.Controls.Clear();
 
-            bool finished = false;
+            bool finished = !visitedPages.Contains(currentPage);
 
             for (int buildBobble = 0; buildBobble < visitedPages.Count; buildBobble++)
             {
@@ -37,7 +37,7 @@ namespace Sage.DALRONO.AccountantsDatasetManager.ImportWiz
                     }
                 }
 
-                flowLayoutPanel1.Controls.Add(new PageNumberName(visitedPages[buildBobble], buildBobble, finished, isCurrent, visitedPages.Count));
+                flowLayoutPanel1.Controls.Add(new PageNumberName(visitedPages[buildBobble], buildBobble, !finished || isCurrent, isCurrent, visitedPages.Count));
             }
         }
     }
