@@ -15,6 +15,7 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model
     {
         private string _filePath = null;
         private List<ICompanyBackup> _backups = new List<ICompanyBackup>();
+        private bool _unreadable;
 
         public CompanyBackupManager(string filePath)
         {
@@ -93,21 +94,21 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model
         #endregion ICompanyManager Members
 
         /// <summary>
-        /// Replaces the whole file: the old file is deleted first, or its parent folder is created
-        /// when missing.
+        /// Writes a temporary file beside it, creating the parent folder when missing, and then
+        /// replaces the whole file with it, so a failure leaves the file as it was; a file that
+        /// could not be read is not saved over.
         /// </summary>
         private void Save()
         {
             #region check/clean target folders
 
             string localFileName = _filePath;
-            if (File.Exists(localFileName))
+            string tempFileName = localFileName + ".tmp";
+            if (_unreadable)
             {
-                // If serialization below fails after this delete, the earlier entries are lost
-                // from disk.
-                File.Delete(localFileName);
+                return;
             }
-            else if (!Directory.GetParent(localFileName).Exists)
+            if (!Directory.GetParent(localFileName).Exists)
             {
                 Directory.CreateDirectory(Directory.GetParent(localFileName).FullName);
             }
@@ -119,7 +120,7 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model
             try
             {
                 xS = new XmlSerializer(typeof(List<CompanyBackup>));
-                w = new StreamWriter(localFileName);
+                w = new StreamWriter(tempFileName);
                 List<CompanyBackup> cmlist = new List<CompanyBackup>(_backups.Count);
                 // Every entry must be a CompanyBackup, since XmlSerializer works on the concrete
                 // type; any other ICompanyBackup throws an InvalidCastException here.
@@ -129,6 +130,16 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model
                 }
                 xS.Serialize(w, cmlist);
                 w.Flush();
+                w.Close();
+                w = null;
+                if (File.Exists(localFileName))
+                {
+                    File.Replace(tempFileName, localFileName, null);
+                }
+                else
+                {
+                    File.Move(tempFileName, localFileName);
+                }
             }
             catch (Exception e)
             {
@@ -145,8 +156,10 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model
 
         private void ReadFromDisk()
         {
-            // Clears before reading, so a missing or unreadable file leaves an empty list.
+            // Clears before reading, so a missing or unreadable file leaves an empty list; an
+            // unreadable file is not saved over.
             _backups.Clear();
+            _unreadable = false;
             if (File.Exists(_filePath))
             {
                 XmlSerializer xS = null;
@@ -165,6 +178,7 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model
                 catch (Exception e)
                 {
                     String message = e.Message;
+                    _unreadable = true;
                 }
                 finally
                 {

@@ -62,6 +62,20 @@ namespace ADM.Tests
         }
 
         [Fact]
+        public void ABackupListThatCannotBeReadIsNotSavedOver()
+        {
+            string folder = _machine.NewFolder("ADM");
+            string file = Path.Combine(folder, "CompanyBackups.XML"), acme = Path.Combine(folder, "ACME.001");
+            File.WriteAllText(file, "<ArrayOfCompanyBackup><CompanyBackup>");
+            File.WriteAllText(acme, "backup");
+            ICompanyBackupManager backups = new CompanyBackupManager(file);
+
+            backups.Add("Acme Trading", SupportedAccountsVersionNumber.AccountsV29, DateTime.Today, acme, "001", "/data/Acme", "");
+
+            Assert.Equal("<ArrayOfCompanyBackup><CompanyBackup>", File.ReadAllText(file));
+        }
+
+        [Fact]
         public void ModifiedRecordsAreKeptFoundUpdatedAndDeleted()
         {
             string path = _machine.NewFolder("Acme");
