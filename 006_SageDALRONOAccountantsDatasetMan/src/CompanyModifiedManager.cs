@@ -14,9 +14,10 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model
     public sealed class CompanyModifiedManager : ICompanyModifiedManager
     {
         List<ICompanyModified> _modified = new List<ICompanyModified>();
+        bool _unreadable;
 
         /// <summary>
-        /// An unreadable file is ignored and the list starts empty.
+        /// An unreadable file leaves the list empty and is not saved over.
         /// </summary>
         public CompanyModifiedManager()
         {
@@ -38,6 +39,7 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model
                 catch (Exception e)
                 {
                     String message = e.Message;
+                    _unreadable = true;
                 }
                 finally
                 {
@@ -88,19 +90,20 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model
         #endregion
 
         /// <summary>
-        /// Rewrites the file from scratch after deleting it; a failure mid-write leaves it missing
-        /// or partial and is not reported.
+        /// Writes a temporary file and then replaces the stored file with it, so a failure leaves
+        /// the stored file as it was; a file that could not be read is not saved over.
         /// </summary>
         private void Save()
         {
             #region check/clean target folders
 
             string localFileName = LocalFileName;
-            if (File.Exists(localFileName))
+            string tempFileName = localFileName + ".tmp";
+            if (_unreadable)
             {
-                File.Delete(localFileName);
+                return;
             }
-            else if (!Directory.GetParent(localFileName).Exists)
+            if (!Directory.GetParent(localFileName).Exists)
             {
                 Directory.CreateDirectory(Directory.GetParent(localFileName).FullName);
             }
@@ -112,7 +115,7 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model
             try
             {
                 xS = new XmlSerializer(typeof(List<CompanyModified>));
-                w = new StreamWriter(localFileName);
+                w = new StreamWriter(tempFileName);
                 List<CompanyModified> cmlist = new List<CompanyModified>(_modified.Count);
                 // Each entry must be a CompanyModified for the cast in this loop to succeed.
                 foreach (CompanyModified cm in _modified)
@@ -121,6 +124,16 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model
                 }
                 xS.Serialize(w, cmlist);
                 w.Flush();
+                w.Close();
+                w = null;
+                if (File.Exists(localFileName))
+                {
+                    File.Replace(tempFileName, localFileName, null);
+                }
+                else
+                {
+                    File.Move(tempFileName, localFileName);
+                }
             }
             catch (Exception e)
             {
