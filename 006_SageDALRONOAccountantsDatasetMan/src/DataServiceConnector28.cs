@@ -47,7 +47,7 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model
 
             // A value of 1 under sg50svc_disable turns every call below into a no-op. A missing
             // value reads as 0, which leaves the service enabled.
-            int DataServiceDisable = (int)Microsoft.Win32.Registry.GetValue(@"HKEY_LOCAL_MACHINE\Software\Sage\Line 50", "sg50svc_disable", 0);
+            int DataServiceDisable = (int)(Microsoft.Win32.Registry.GetValue(@"HKEY_LOCAL_MACHINE\Software\Sage\Line 50", "sg50svc_disable", 0) ?? 0);
             if(DataServiceDisable == 1)
             {
                 m_bDataServiceEnabled = false; 
@@ -177,6 +177,9 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model
                     {
                         error = "Data Service error - Could not connect";
                     }
+                    Marshal.FreeHGlobal(ptrAppName);
+                    Marshal.FreeHGlobal(ptrCompanyPath);
+                    Marshal.FreeHGlobal(ptrDtaPath);
                 }
                 catch (Exception ex)
                 {
@@ -217,6 +220,9 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model
                     {
                         error = "Data Service error - Could not connect";
                     }
+                    Marshal.FreeHGlobal(ptrAppName);
+                    Marshal.FreeHGlobal(ptrCompanyPath);
+                    Marshal.FreeHGlobal(ptrDtaPath);
                 }
                 catch (Exception ex)
                 {
@@ -229,7 +235,7 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model
         {
             error = string.Empty;
 
-            if (IsDataServiceEnabled(companyPath)) return true;
+            if (!IsDataServiceEnabled(companyPath)) return true;
             bool bRunning = false;
             try
             {
@@ -244,6 +250,7 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model
                     DisconnectCompany();
                 }
                 else error = "Data Service error - Could not connect";
+                Marshal.FreeHGlobal(ptrCompanyPath);
             }
             catch (Exception ex)
             {
@@ -297,6 +304,9 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model
                         }
                         error = "Data Service error - Could not connect";
                     }
+                    Marshal.FreeHGlobal(ptrAppName);
+                    Marshal.FreeHGlobal(ptrCompanyPath);
+                    Marshal.FreeHGlobal(ptrDtaPath);
                 }
                 catch (Exception ex)
                 {

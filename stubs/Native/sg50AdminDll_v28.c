@@ -1,6 +1,6 @@
-/* Stand-in for the version 28 data service's native admin library. Connect succeeds for a dataset
-   folder that exists; notify and delete succeed; no data service runs and no company is a cloud
-   company. */
+/* Stand-in for the version 28 data service's native admin library. The data service counts as
+   running: connect succeeds for a dataset folder that exists; notify and delete succeed; no company
+   is a cloud company. */
 #include <stdint.h>
 #include <sys/stat.h>
 #include "stubpath.h"
@@ -33,7 +33,7 @@ int32_t ADMNotifyDeleteCompany(const char *companyPath)
 
 int32_t ADMIsDataServiceRunning(const char *companyPath)
 {
-    return 0;
+    return 1;
 }
 
 int32_t ADMIsCloudCompany(const char *companyPath)
