@@ -193,22 +193,27 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model.Helpers
                     _backup.SetProgressText += OnSetProgressText;
                 }
 
-                // The single path makes the company's ACCDATA folder the only restore target.
-                this._backup.Paths.Clear();
-                this._backup.Paths.Add(companyPath);
-
-                this._backup.Restore(this._path, RestoreFlags.RESTOREFLAGS_NONE);
-
-                if (OnSetProgress != null)
+                try
                 {
-                    _backup.SetProgress -= OnSetProgress;
-                    _backup.SetProgressText -= OnSetProgressText;
+                    // The single path makes the company's ACCDATA folder the only restore target.
+                    this._backup.Paths.Clear();
+                    this._backup.Paths.Add(companyPath);
+
+                    this._backup.Restore(this._path, RestoreFlags.RESTOREFLAGS_NONE);
+
+                    // Still need to update the SetupMap
+                    SetSetupAccLinkModeToDataImported(companyPath);
                 }
+                finally
+                {
+                    if (OnSetProgress != null)
+                    {
+                        _backup.SetProgress -= OnSetProgress;
+                        _backup.SetProgressText -= OnSetProgressText;
+                    }
 
-                // Still need to update the SetupMap
-                SetSetupAccLinkModeToDataImported(companyPath);
-
-                context.CompanyInfo.RemoveADMUserFromQueueForAccLink();
+                    context.CompanyInfo.RemoveADMUserFromQueueForAccLink();
+                }
 
                 // The watermark goes in CompanyPath, not ACCDATA. It uses the versions from the
                 // context's helper.

@@ -189,6 +189,23 @@ namespace ADM.Tests.Controllers
         }
 
         [Fact]
+        public void AnAccountantLinkRestoreThatFailsLeavesNoOneQueuedOnTheCompany()
+        {
+            string destination = Dataset(28, "Acme Trading");
+            string sae = Path.Combine(_machine.NewFolder("exports"), "ACME.SAE");
+            TestData.WriteSae(sae,
+                new Dictionary<string, string> { { "CO", "Acme Trading" }, { "UN", "{ABC-28}" }, { "MA", "28" }, { "MI", "2" }, { "PA", "secret" } },
+                new Dictionary<string, byte[]> { { "SETUP.DTA", new byte[] { 28, 28 } } });
+            byte[] export = File.ReadAllBytes(sae);
+            File.WriteAllBytes(sae, export.Take(export.Length - 1).ToArray());
+            ICompanyInfo company = _controller.GetSingleCompanyInfo(destination);
+            var helper = new AccountantLinkExportFileHelper(sae);
+
+            Assert.Throws<InvalidDataException>(() => helper.Restore(new RestoreSAEContext(company, helper)));
+            Assert.Empty(company.GetLoggedOnUsers());
+        }
+
+        [Fact]
         public void TheReportHoldsTheCompaniesOfTheChosenVersions()
         {
             _controller.AllCompanies.Add(_controller.GetSingleCompanyInfo(Dataset(28, "Acme")));
