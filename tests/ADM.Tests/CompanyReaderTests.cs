@@ -74,5 +74,16 @@ namespace ADM.Tests
             Assert.Equal(read, company != null);
             Assert.Contains(message, error);
         }
+
+        [Fact]
+        public void AFolderWithoutSetupDtaIsNotReadAndGainsNoSetupDta()
+        {
+            string dataset = _machine.NewFolder("Empty");
+            Directory.CreateDirectory(Path.Combine(dataset, "ACCDATA"));
+            string error;
+
+            Assert.Null(new CompanyReaderHelper().GetCompanyInfo(dataset, out error, true));
+            Assert.False(File.Exists(Path.Combine(dataset, "ACCDATA", "SETUP.DTA")));
+        }
     }
 }

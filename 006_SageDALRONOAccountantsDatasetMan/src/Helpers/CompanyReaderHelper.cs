@@ -558,7 +558,7 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model.Helpers
                     GENERIC_READ | GENERIC_WRITE,  // access mode 
                     FILE_SHARE_READ | FILE_SHARE_WRITE,   // share mode 
                     0,              // Security Attributes 
-                    OPEN_ALWAYS,    // how to create 
+                    OPEN_EXISTING,  // how to create 
                     FILE_ATTRIBUTE_NORMAL, 0);
                
                 // Success means the returned handle is not INVALID_HANDLE_VALUE (-1); the handle
