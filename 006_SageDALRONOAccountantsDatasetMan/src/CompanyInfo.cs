@@ -429,7 +429,16 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model
             IList<string> retVal = new List<string>();
             // Each non-empty queue entry adds one name, so a user holding several entries is
             // listed more than once.
-            var queueEntries = QueueManager.GetAllNonEmptyQueueEntries();
+            IList<QueueEntry> queueEntries;
+            try
+            {
+                queueEntries = QueueManager.GetAllNonEmptyQueueEntries();
+            }
+            catch (Exception)
+            {
+                // A queue file that cannot be read lists no one, so the company is still listed.
+                return retVal;
+            }
             foreach (QueueEntry queueEntry in queueEntries)
             {
                 retVal.Add(queueEntry.LogonName);

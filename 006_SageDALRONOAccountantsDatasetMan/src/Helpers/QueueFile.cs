@@ -158,9 +158,10 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model.Helpers
                 }
                 catch (Exception ex)
                 {
-                    // A read failure is swallowed and the entries read so far are returned, so an
-                    // unreadable file looks like no one is logged on.
+                    // A read failure is passed on to the caller, so an unreadable file is never
+                    // mistaken for one in which no one is logged on.
                     reason = ex.Message;
+                    throw;
                 }
                 finally
                 {

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 
 using Sage.DALRONO.AccountantsDatasetManager.Interfaces;
@@ -46,7 +47,17 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model.Helpers
         private bool IsAnotherMachineLoggedOnForRequest(RequestType requestType, out string reason)
         {
             reason = string.Empty;
-            IList<QueueEntry> all = GetAllNonEmptyQueueEntries();
+            IList<QueueEntry> all;
+            try
+            {
+                all = GetAllNonEmptyQueueEntries();
+            }
+            catch (Exception ex)
+            {
+                // A queue file that cannot be read may hold anyone, so the action is refused.
+                reason = ex.Message;
+                return true;
+            }
             // Any in-use entry counts, including one from this same machine or user.
             bool returnValue = all.Count > 0;
             if (returnValue)
