@@ -172,9 +172,9 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model
         {
             error = String.Empty;
 
-            // When the service is in use for this company it is reported as running without
+            // When the service is not in use for this company it is reported as running without
             // checking.
-            if (IsDataServiceEnabled(companyPath))
+            if (!IsDataServiceEnabled(companyPath))
             {
                 return true;
             }

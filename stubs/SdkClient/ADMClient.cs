@@ -1,6 +1,6 @@
-// Stand-in for the data service client library of version 29 and later (SdkClient). No data
-// service runs here: connecting succeeds for a dataset folder that exists, notifications and
-// deletes succeed on the connected company, and no company is a cloud company.
+// Stand-in for the data service client library of version 29 and later (SdkClient). The data
+// service counts as running: connecting succeeds for a dataset folder that exists, notifications
+// and deletes succeed on the connected company, and no company is a cloud company.
 using System;
 using System.IO;
 
@@ -32,7 +32,7 @@ namespace SdkClient
 
         public bool IsDataServiceRunning(string path, ushort version)
         {
-            return false;
+            return true;
         }
 
         public bool IsCloudCompany(string path)
