@@ -55,6 +55,8 @@ namespace Sage.WPF.Controls
         public static readonly DependencyProperty ExportFormatStringProperty = DependencyProperty.Register("ExportFormatString", typeof(string), typeof(ColumnHeader), new FrameworkPropertyMetadata(string.Empty));
 
         private bool _loaded;
+        private bool _canHideBeforeDisable = true;
+        private bool _canResizeBeforeDisable = true;
         /// <summary>
         /// Gets and sets the container ID to identify the column uniquely.
         /// </summary>
@@ -281,10 +283,16 @@ namespace Sage.WPF.Controls
             if (columnHeader != null)
             {
                 var value = (bool)e.NewValue;
-                columnHeader.SetVisible(value);
+                columnHeader.SetVisible(value && columnHeader.Visible);
 
-                columnHeader.CanHide = value;
-                columnHeader.CanResize = value;
+                if (!value)
+                {
+                    columnHeader._canHideBeforeDisable = columnHeader.CanHide;
+                    columnHeader._canResizeBeforeDisable = columnHeader.CanResize;
+                }
+
+                columnHeader.CanHide = value && columnHeader._canHideBeforeDisable;
+                columnHeader.CanResize = value && columnHeader._canResizeBeforeDisable;
             }
         }
 
@@ -404,7 +412,7 @@ namespace Sage.WPF.Controls
 
         protected override void OnPreviewMouseMove(MouseEventArgs e)
         {
-            if (!AllowsReorder)
+            if (!AllowsReorder && !(e.OriginalSource is Thumb))
             {
                 e.Handled = true;
                 return;
