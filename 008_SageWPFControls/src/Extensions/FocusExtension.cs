@@ -111,7 +111,7 @@ namespace Sage.WPF.Controls.Extensions
 
             // Focuses only if focus is still requested. Otherwise it keeps listening for the next
             // visibility change.
-            if (element.IsVisible && (Boolean) element.GetValue(IsFocusedProperty))
+            if (element.IsVisible && ((Boolean?) element.GetValue(IsFocusedProperty) ?? false))
             {
                 element.IsVisibleChanged -= IsVisibleChanged;
                 element.Focus();
