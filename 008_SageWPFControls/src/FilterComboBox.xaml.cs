@@ -173,7 +173,7 @@ namespace Sage.WPF.Controls
             {
                 int index = Actions.FindIndex(a => a.Focused);
 
-                if (index == -1)
+                if (index == -1 && Actions.Count > 0)
                 {
                     Actions[0].Focused = true;
                     return;
@@ -398,6 +398,7 @@ namespace Sage.WPF.Controls
             // GetDefaultView returns the same view for the same collection, so this filter also
             // applies to any other control that shows the default view of that ItemsSource.
             _itemsSourceCollectionView = (CollectionView)CollectionViewSource.GetDefaultView(ComboBoxControl.ItemsSource);
+            if (_itemsSourceCollectionView == null) return;
             _itemsSourceCollectionView.SortDescriptions.Add(new System.ComponentModel.SortDescription());
             _itemsSourceCollectionView.Filter = o =>
             {
