@@ -357,8 +357,8 @@ namespace InstallerUI.ViewModels
                             if (!this._model.RestartRequired && this._model.Mode == InstallMode.UNINSTALL && this.bootstrapper.Command.Relation == RelationType.None) {  
                                 try
                                 {
-                                    SystemCheckerHarness.SystemChecker systemCheker = new SystemChecker();
-                                    this._model.RestartRequired = systemCheker.RestartRequired();
+                                    SystemCheckerHarness.SystemChecker systemChecker = new SystemChecker();
+                                    this._model.RestartRequired = systemChecker.RestartRequired();
 
                                     if (this._model.RestartRequired)
                                     {
@@ -399,10 +399,10 @@ namespace InstallerUI.ViewModels
                                 //This is a failure state.  We want to check some things that might be the cause
                                 try
                                 {
-                                    SystemCheckerHarness.SystemChecker systemCheker = new SystemChecker();
+                                    SystemCheckerHarness.SystemChecker systemChecker = new SystemChecker();
                                     // The non-admin error is added only when nothing else was
                                     // recorded, so it never hides a real error.
-                                    if (!systemCheker.UserIsAdmin() && this._model.ErrorCollection.Count == 0)
+                                    if (!systemChecker.UserIsAdmin() && this._model.ErrorCollection.Count == 0)
                                     {
                                         ErrorEventArgs e = new ErrorEventArgs(ErrorType.Elevate, "Ledgerline Desktop", 1925, Resource1.nonadmin_error, 32, new string[] { Resource1.nonadmin_error }, (Result)(-1), (Result)(-1));
                                         this._model.ErrorCollection.Add(e);
