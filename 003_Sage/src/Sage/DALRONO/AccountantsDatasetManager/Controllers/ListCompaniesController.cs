@@ -296,7 +296,7 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Controllers
                     // once, judged by normalised path.
                     if (!IsCompanyPathAlreadyInAllCompanies(company))
                     {
-                    _allCompanies.Add(company);
+                        _allCompanies.Add(company);
                     }
                 }
             }
