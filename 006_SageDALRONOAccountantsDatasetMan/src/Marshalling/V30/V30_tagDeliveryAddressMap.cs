@@ -13,7 +13,7 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model.Marshalling.V30
     [StructLayout(LayoutKind.Sequential, Pack = 1)]
     public struct V30_tagDeliveryAddressMap
     {
-        //char szRefn[8 + 1]
+        //char szRefn[8 + 1 + 4]
         [MarshalAs(UnmanagedType.ByValArray, SizeConst = 8 + 1 + 4)]
         public byte[] szRefn;
 
