@@ -156,13 +156,12 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model
             {
                 try
                 {
-                    string s1 = "ADM";
-                    string s2 = companyPath;
-                    string s3 = System.IO.Path.Combine(Helpers.AccountsAppHelper.AppendACCDATA(companyPath), "Setup.dta");
+                    string appName = "ADM";
+                    string dtaPath = System.IO.Path.Combine(Helpers.AccountsAppHelper.AppendACCDATA(companyPath), "Setup.dta");
 
-                    IntPtr ptrAppName = Marshal.StringToHGlobalAnsi(s1);
-                    IntPtr ptrCompanyPath = Marshal.StringToHGlobalAnsi(s2);
-                    IntPtr ptrDtaPath = Marshal.StringToHGlobalAnsi(s3);
+                    IntPtr ptrAppName = Marshal.StringToHGlobalAnsi(appName);
+                    IntPtr ptrCompanyPath = Marshal.StringToHGlobalAnsi(companyPath);
+                    IntPtr ptrDtaPath = Marshal.StringToHGlobalAnsi(dtaPath);
                     // Closes any earlier connection first, because each call connects to one
                     // company at a time.
                     DisconnectCompany();
@@ -196,13 +195,12 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model
             {
                 try
                 {
-                    string s1 = "ADM";
-                    string s2 = companyPath;
-                    string s3 = System.IO.Path.Combine(Helpers.AccountsAppHelper.AppendACCDATA(companyPath), "Setup.dta");
+                    string appName = "ADM";
+                    string dtaPath = System.IO.Path.Combine(Helpers.AccountsAppHelper.AppendACCDATA(companyPath), "Setup.dta");
 
-                    IntPtr ptrAppName = Marshal.StringToHGlobalAnsi(s1);
-                    IntPtr ptrCompanyPath = Marshal.StringToHGlobalAnsi(s2);
-                    IntPtr ptrDtaPath = Marshal.StringToHGlobalAnsi(s3);
+                    IntPtr ptrAppName = Marshal.StringToHGlobalAnsi(appName);
+                    IntPtr ptrCompanyPath = Marshal.StringToHGlobalAnsi(companyPath);
+                    IntPtr ptrDtaPath = Marshal.StringToHGlobalAnsi(dtaPath);
 
                     // Try connecting to company
                     DisconnectCompany();
@@ -239,9 +237,8 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model
             bool bRunning = false;
             try
             {
-                string s1 = companyPath;
-                IntPtr ptrCompanyPath = Marshal.StringToHGlobalAnsi(s1);
-                Uri host = new Uri(s1);
+                IntPtr ptrCompanyPath = Marshal.StringToHGlobalAnsi(companyPath);
+                Uri host = new Uri(companyPath);
                 string hostName = host.Host;
 
                 if (ADMIsDataServiceRunning(ptrCompanyPath))
@@ -283,12 +280,12 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model
                         if (failedHosts.Contains(host)) return;
                     }
 
-                    string s1 = "ADMConsole";
-                    string s2 = Path.Combine(Helpers.AccountsAppHelper.AppendACCDATA(companyPath), "Setup.dta");
+                    string appName = "ADMConsole";
+                    string dtaPath = Path.Combine(Helpers.AccountsAppHelper.AppendACCDATA(companyPath), "Setup.dta");
 
-                    IntPtr ptrAppName = Marshal.StringToHGlobalAnsi(s1);
+                    IntPtr ptrAppName = Marshal.StringToHGlobalAnsi(appName);
                     IntPtr ptrCompanyPath = Marshal.StringToHGlobalAnsi(companyPath);
-                    IntPtr ptrDtaPath = Marshal.StringToHGlobalAnsi(s2);
+                    IntPtr ptrDtaPath = Marshal.StringToHGlobalAnsi(dtaPath);
                     if (ConnectCompany(ptrAppName, ptrCompanyPath, ptrDtaPath, out error))
                     {
                         bDrive = ADMIsCloudCompany(ptrCompanyPath);
