@@ -114,11 +114,10 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model
                 try
                 {
                     String appName = "ADM";
-                    String path = companyPath;
 
                     // Drops any earlier connection before connecting to this company.
                     DisconnectCompany();
-                    if (ConnectCompany(appName, path, out error))
+                    if (ConnectCompany(appName, companyPath, out error))
                     {
                         m_client.NotifyCompanyChange();
                         DisconnectCompany();
@@ -144,12 +143,11 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model
                 try
                 {
                     String appName = "ADM";
-                    String path = companyPath;
 
                     DisconnectCompany();
-                    if (ConnectCompany(appName, path, out error))
+                    if (ConnectCompany(appName, companyPath, out error))
                     {
-                        if (!m_client.NotifyDeleteCompany(path))
+                        if (!m_client.NotifyDeleteCompany(companyPath))
                         {
                             error = "Data Service error - Database entry not not cleared";
                         }
@@ -182,13 +180,12 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Model
             bool running = false;
             try
             {
-                String url = companyPath;
                 // companyPath must be an absolute URI here; otherwise the constructor throws and
                 // its message is returned as the error.
-                Uri uriCompany = new Uri(url);
+                Uri uriCompany = new Uri(companyPath);
                 String host = uriCompany.Host;
 
-                if (m_client.IsDataServiceRunning(url, Convert.ToUInt16(m_version)))
+                if (m_client.IsDataServiceRunning(companyPath, Convert.ToUInt16(m_version)))
                 {
                     running = true;
                     DisconnectCompany();
