@@ -639,19 +639,16 @@ namespace Sage.DALRONO.AccountantsDatasetManager.Controllers
         {
             IList<SupportedAccountsVersionNumber> versionNumbersToReportOn = new List<SupportedAccountsVersionNumber>();
 
-            lock (_companiesLock)
+            foreach (var company in companiesToReportOn)
             {
-                foreach (var company in companiesToReportOn)
-                {
-                    // Each version appears once, in the order it is first seen among the companies.
-                    if (!versionNumbersToReportOn.Contains(company.VersionNo))
-                        versionNumbersToReportOn.Add(company.VersionNo);
-                }
-
-                CSVReport report = new CSVReport(companiesToReportOn, versionNumbersToReportOn);
-
-                return report.Generate(Path.Combine(FileIOHelper.GetFolderPathToApplicationDataSageADM(), "Reports"));
+                // Each version appears once, in the order it is first seen among the companies.
+                if (!versionNumbersToReportOn.Contains(company.VersionNo))
+                    versionNumbersToReportOn.Add(company.VersionNo);
             }
+
+            CSVReport report = new CSVReport(companiesToReportOn, versionNumbersToReportOn);
+
+            return report.Generate(Path.Combine(FileIOHelper.GetFolderPathToApplicationDataSageADM(), "Reports"));
         }
 
         string IListCompaniesController.RunReport(IList<SupportedAccountsVersionNumber> versionNumbersToReportOn)
