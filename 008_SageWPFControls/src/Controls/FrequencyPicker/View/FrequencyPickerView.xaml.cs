@@ -103,8 +103,8 @@ namespace Sage.WPF.Controls.Controls.FrequencyPicker.View
 
         /// <summary>
         /// Order matters: AllowHourPeriodicity must reach the view model before SetupDataSource
-        /// builds the periodicity list, and the list must exist before a Frequency is assigned,
-        /// since its setter looks up a matching entry there.
+        /// builds the periodicity list, and that list and the hourly interval list must be in place
+        /// before a Frequency is assigned, since its setter looks up a matching entry in each.
         /// </summary>
         private void FequencyControl_Loaded(object sender, RoutedEventArgs e)
         {
@@ -116,17 +116,6 @@ namespace Sage.WPF.Controls.Controls.FrequencyPicker.View
                 // Set after SetupDataSource; the setter rebuilds the time list only when the value
                 // differs from the current one.
                 FrequencyPickerViewModel.MinuteInterval = MinuteInterval;
-                if (Frequency == null)
-                {
-                    // With no Frequency supplied, a default is built and written back, which also
-                    // goes through OnFrequencyChanged.
-                    Frequency = FrequencyPickerViewModel.SetDefaultFrequency();
-                }
-                else
-                {
-                    FrequencyPickerViewModel.Frequency = Frequency;
-                }
-
                 // Either side may supply the interval list; the caller's list wins when set,
                 // otherwise the view model's default one is exposed.
                 if (HourlyIntervals == null)
@@ -136,6 +125,17 @@ namespace Sage.WPF.Controls.Controls.FrequencyPicker.View
                 else
                 {
                     FrequencyPickerViewModel.HourlyIntervals = HourlyIntervals;
+                }
+
+                if (Frequency == null)
+                {
+                    // With no Frequency supplied, a default is built and written back, which also
+                    // goes through OnFrequencyChanged.
+                    Frequency = FrequencyPickerViewModel.SetDefaultFrequency();
+                }
+                else
+                {
+                    FrequencyPickerViewModel.Frequency = Frequency;
                 }
             }
             finally
