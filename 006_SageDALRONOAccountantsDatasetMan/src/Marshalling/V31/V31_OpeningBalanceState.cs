@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 namespace Sage.DALRONO.AccountantsDatasetManager.Model.Marshalling.V31
 {
     /// <summary>
-    /// A 2-byte date followed by ten default-marshalled bools of four bytes each, giving 42 bytes.
+    /// A 2-byte date followed by eleven default-marshalled bools of four bytes each, giving 46 bytes.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Pack = 1)]
     [System.Serializable]
