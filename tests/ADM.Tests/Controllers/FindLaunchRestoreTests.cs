@@ -62,9 +62,9 @@ namespace ADM.Tests.Controllers
             // Without the window's thread the reports may arrive after the finish.
             found.WaitFor("ReportCompany: Acme Trading, True");
             found.WaitFor("ReportCompany: Bravo, False");
-            Assert.Contains("ReportDirectory: " + Path.Combine(root, "2024"), found.Calls);
+            RecordingView.Until(() => found.Calls.Contains("ReportDirectory: " + Path.Combine(root, "2024")));
             Assert.True(cancelled.Count(c => c.StartsWith("ReportDirectory")) < 100);
-            Assert.Contains("ReportError: Invalid Directory: " + Path.Combine(root, "Missing"), Find(Path.Combine(root, "Missing")).Calls);
+            Find(Path.Combine(root, "Missing")).WaitFor("ReportError: Invalid Directory: " + Path.Combine(root, "Missing"));
         }
 
         [Fact]
